@@ -135,6 +135,28 @@ public class Gestion_Texte : MonoBehaviour
 	public bool attendreAuDepart;
 	public bool PhraseDeDefi;
 
+	public void Update()
+	{
+		if(!StartTexte) return;
+		temp_Timer += Time.deltaTime;
+		if(temp_Timer < time_Between_Two_Letter) return;
+		temp_Timer = 0;
+		if(lettre_En_Cours < Essai_Texte.Length)
+		{
+			Texte_En_Cours += Essai_Texte[lettre_En_Cours];
+			lettre_En_Cours += 1;
+			obj_Texte.SendMessage("New_Text", Texte_En_Cours);
+			if(audio)
+			{
+				int key;
+				do key = Random.Range(1, 5); while(key == LastKeySound);
+				LastKeySound = key;
+				audio.PlayOneShot(new AudioClip[] {a_Key_Sound_01, a_Key_Sound_02, a_Key_Sound_03, a_Key_Sound_04}[key - 1]);
+			}
+		}
+		if(lettre_En_Cours >= Essai_Texte.Length) StartTexte = false;
+	}
+
 	public void initPlayerChoisi()
 	{
 		if(PlayerPrefs.GetInt("PersoSelectionne")==0)

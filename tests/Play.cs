@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+// Plays the host's part in the tests: frames, clicks, and what reached the art that is not here.
+static class Play
+{
+    public static void Run(float seconds)
+    {
+        for (float t = 0; t < seconds - 0.001f; t += 0.02f) Engine.Frame(0.02f);
+    }
+
+    public static void Click(float x, float y)
+    {
+        Input.mousePosition = new Vector3(x * 100, y * 100);
+        Input.SetMouseButton(0, true);
+        Engine.Frame(0.02f);
+        Input.SetMouseButton(0, false);
+        Engine.Frame(0.02f);
+    }
+
+    // The arguments of the display messages sent to an object that has no receiver for them.
+    public static List<string> Sent(string objectName, string message)
+    {
+        string head = "SendMessage " + message + " has no receiver! (" + objectName;
+        return Engine.Logged.Where(l => l.StartsWith(head + ",") || l == head + ")")
+            .Select(l => l.Length > head.Length + 1 ? l.Substring(head.Length + 2, l.Length - head.Length - 3) : "").ToList();
+    }
+
+    public static int Count(string name)
+    {
+        return Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == name);
+    }
+}
