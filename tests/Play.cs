@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 // Plays the host's part in the tests: frames, clicks, and what reached the art that is not here.
@@ -8,6 +9,14 @@ static class Play
     public static void Run(float seconds)
     {
         for (float t = 0; t < seconds - 0.001f; t += 0.02f) Engine.Frame(0.02f);
+    }
+
+    // Gives each GameObject field still empty an object of the field's name, as the scene would.
+    public static T Wire<T>(T component) where T : Component
+    {
+        foreach (FieldInfo f in component.GetType().GetFields())
+            if (f.FieldType == typeof(GameObject) && f.GetValue(component) == null) f.SetValue(component, new GameObject(f.Name));
+        return component;
     }
 
     public static void Click(float x, float y)
