@@ -11,6 +11,12 @@ static class Play
         for (float t = 0; t < seconds - 0.001f; t += 0.02f) Engine.Frame(0.02f);
     }
 
+    public static void RunUntil(System.Func<bool> done, float maxSeconds = 30)
+    {
+        for (float t = 0; t < maxSeconds && !done(); t += 0.02f) Engine.Frame(0.02f);
+        Xunit.Assert.True(done(), "still waiting after " + maxSeconds + " s");
+    }
+
     // Gives each GameObject field still empty an object of the field's name, as the scene would.
     public static T Wire<T>(T component) where T : Component
     {

@@ -135,7 +135,8 @@ public class Frise_Manager_Boutons : MonoBehaviour
 
     public  void Menu_Depuis_Resultat()
     {
-        GameObject Resultat = GameObject.Find("Resultat(Clone)");
+        GameObject Resultat = GameObject.Find("Resultat_Un_Quatre(Clone)");
+        if (Resultat == null) Resultat = GameObject.Find("Resultat_Cinq(Clone)");
         Destroy(Resultat);
     }
 

@@ -47,7 +47,7 @@ namespace UnityEngine
         public static float MoveTowards(float current, float target, float maxDelta)
         {
             if (Math.Abs(target - current) <= maxDelta) return target;
-            return current + Math.Sign(target - current) * maxDelta;
+            return current + (target >= current ? 1 : -1) * maxDelta;
         }
 
         public static float Round(float f) { return (float)Math.Round(f); }

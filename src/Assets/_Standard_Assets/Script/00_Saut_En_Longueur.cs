@@ -127,7 +127,7 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 	public int ran_Min_Saut;
 	public float longueur_Saut_01;
 
-	public float[] arr_resultat= new float[9] {0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f};
+	public float[] arr_resultat= new float[10] {0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f,0.1f};
 
 	public GameObject obj_Texte_Parfait;
 	

@@ -98,7 +98,7 @@ public class Frise_touch : MonoBehaviour
 
         if (Sens_De_La_Roue == "Augmente")
         {
-            AngleActuelle = Mathf.MoveTowards(AngleActuelle, Next_Valeur, (touchDeltaPosition.y) * Time.deltaTime * SpeedVignette);
+            AngleActuelle = Mathf.MoveTowards(AngleActuelle, Next_Valeur, (-touchDeltaPosition.y) * Time.deltaTime * SpeedVignette);
             obj.transform.rotation = Quaternion.Euler(AngleActuelle, 0, 0);
 
             if (Next_Valeur == AngleActuelle)
