@@ -16,7 +16,12 @@ static class Program
         music.AddComponent<Manager_Audio>();
         GameObject loading = new GameObject("Loading");
         loading.AddComponent<move_Barre_des_MenuY>();
-        new GameObject("Menu").AddComponent<Manage_Button>();
+        Manage_Button menu = new GameObject("Menu").AddComponent<Manage_Button>();
+        menu.obj_Facebook = new GameObject("Facebook");
+        menu.obj_Facebook.AddComponent<Facebook>().obj_Manage_Button = menu.gameObject;
+        menu.obj_G_Log = new GameObject("G_Log");
+        menu.obj_Menu_Parametre = new GameObject("Menu_Parametre");
+        menu.obj_Texte_Defilant = new GameObject("Texte_Defilant");
         scene.SendMessage("ViderLaScene", "MP");
         Run(0.3f);
         Print();
