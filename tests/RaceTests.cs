@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -13,10 +14,12 @@ public class RaceTests
         Scenar_Course race = new GameObject("Scenar_Course").AddComponent<Scenar_Course>();
         race.gameObject.AddComponent<AudioSource>();
         Play.Wire(race);
+        race.Cercle_En_Cours = null;
         race.transform.parent = race.Coureur.transform;
         foreach (GameObject planche in new[] { race.obj_Planche_01, race.obj_Planche_02, race.obj_Planche_03 })
             planche.transform.position = new Vector3(finishX, 0, 0);
         race.Move_Speed = 5;
+        Pastille(finishX).name = "Fin_De_Course";
         Play.Run(0.1f);
         return race;
     }
@@ -45,5 +48,160 @@ public class RaceTests
 
         race.SendMessage("Init_Essai");
         Assert.Equal("rond_Avant", pastille.tag);
+    }
+
+    [Fact]
+    public void A_qualifying_race_from_the_start_click_to_the_results()
+    {
+        PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Course");
+        PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 14.1f);
+        Scenar_Course race = Race(20);
+        race.nombre_De_Pastille_Dans_Le_Niveau = 1;
+        GameObject pastille = Pastille(5);
+        Assert.Equal(new[] { "14.1 s" }, Play.Sent("obj_Intro_Qualif", "New_Text").ToArray());
+
+        Play.Click(0, 0);
+        Assert.True(race.Demarrer_Epreuve);
+        Play.RunUntil(() => race.Cercle_En_Cours != null);
+        float opponent = race.Runner_Concurrent_01.transform.position.x;
+        Assert.True(opponent > 0);
+        Play.Click(0, 0);
+        Assert.Equal("rond_Valide", pastille.tag);
+        Assert.Single(Play.Sent("Coureur", "AddSpeed"));
+        Assert.True(race.Pourcentage_Vitesse_Max_Avant_Saut > 0);
+        Assert.True(race.Cercle_Speed > 5);
+
+        Play.RunUntil(() => race.Distance_Entre_Player_Et_Planche < 0);
+        Assert.False(PlayerPrefs.HasKey("Resultat"));
+        Play.Run(1.1f);
+        float time = PlayerPrefs.GetFloat("Temps_Course_EnCours");
+        Assert.InRange(time, 3, 5);
+        Assert.Equal(((int)time % 10).ToString(), Play.Sent("obj_Chiffre_Metre", "Change_Chiffre").Last());
+        Assert.Equal(((int)(time * 10) % 10).ToString(), Play.Sent("obj_Chiffre_Dixieme", "Change_Chiffre").Last());
+        Assert.Equal("Premier", PlayerPrefs.GetString("Resultat"));
+        Assert.Equal(race.Pourcentage_Vitesse_Max_Avant_Saut, PlayerPrefs.GetFloat("Precision_Globale_Course_En_Cours"));
+        Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+        Assert.Equal(1, Play.Count("Resultat_Epreuve_Course(Clone)"));
+        Assert.Equal(1, Play.Count("Hub_Le_Defi_Du_Coach(Clone)"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Compteur_Pour_Avoir_Un_Mini_Game"));
+        Assert.Equal(200, race.obj_Pause.transform.localPosition.y);
+    }
+
+    [Fact]
+    public void A_slow_race_fails_and_counts_towards_the_coach()
+    {
+        PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Course");
+        PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 2);
+        PlayerPrefs.SetInt("Compteur_Pour_Avoir_Un_Mini_Game", 1);
+        Scenar_Course race = Race(20);
+        race.Move_Speed_Concurrent = 10;
+
+        Play.Click(0, 0);
+        Play.RunUntil(() => PlayerPrefs.HasKey("Resultat"));
+
+        Assert.Equal("Troisieme", PlayerPrefs.GetString("Resultat"));
+        Assert.Equal("Non", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Compteur_Pour_Avoir_Un_Mini_Game"));
+        Assert.Equal(1, Play.Count("Hub_Fin_De_Partie(Clone)"));
+        Assert.Equal(0, Play.Count("Hub_Le_Defi_Du_Coach(Clone)"));
+    }
+
+    [Fact]
+    public void The_tutorial_ends_after_five_good_taps_with_a_pause_after_the_first()
+    {
+        Scenar_Course race = Race(1000);
+        race.Tutorial = true;
+        race.Move_Speed = 0;
+        race.b_arret_Sable = true;
+        race.Cercle_03 = race.Cercle_04 = race.Cercle_02;
+        GameObject starter = new GameObject("Starter");
+        starter.AddComponent<AudioSource>().clip = new AudioClip { length = 100 };
+        race.obj_PatilleRestantes.AddComponent<Renderer>();
+        Manage_Button buttons = new GameObject("Boutons").AddComponent<Manage_Button>();
+        buttons.obj_manger_Jeu = race.gameObject;
+        buttons.obj_Player = race.Coureur;
+        race.obj_managerButton = buttons.gameObject;
+        for (int i = 0; i < 5; i++)
+        {
+            Pastille(4 + 3 * i).transform.parent = race.Cercle_02.transform;
+        }
+
+        Play.Click(0, 0);
+        Engine.Frame(0.02f);
+        Assert.True(race.b_Mode_Pause);
+        Assert.False(starter.audio.isPlaying);
+        Play.Run(1.1f);
+        Play.Click(0, 0);
+        Assert.False(race.b_Mode_Pause);
+        Assert.True(starter.audio.isPlaying);
+
+        for (int tap = 0; tap < 5; tap++)
+        {
+            Play.RunUntil(() => race.Cercle_En_Cours != null && race.Cercle_En_Cours.tag == "rond_Rouge");
+            Play.Click(0, 0);
+            if (tap == 0)
+            {
+                Assert.True(race.b_Mode_Pause);
+                Assert.False(race.CommandeActive);
+                Play.Run(1.1f);
+                Play.Click(0, 0);
+                Assert.False(race.b_Mode_Pause);
+            }
+        }
+
+        Assert.Equal(0, race.Compteur_Bon_Clic);
+        Assert.Equal(1, PlayerPrefs.GetInt("Tuto_Premiere_Fois"));
+        Assert.Equal(1, Play.Count("Tuto_Fin(Clone)"));
+        Assert.False(race.obj_PatilleRestantes.renderer.enabled);
+    }
+
+    static Init_Tableau_Score_Course Results(string epreuve, string resultat)
+    {
+        new GameObject("Music_Zen").AddComponent<AudioSource>().clip = new AudioClip { length = 100 };
+        GameObject.Find("Music_Zen").AddComponent<Manager_Audio>();
+        PlayerPrefs.SetString("Epreuve_En_Cours", epreuve);
+        PlayerPrefs.SetString("Resultat", resultat);
+        PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 14.1f);
+        PlayerPrefs.SetFloat("Temps_Course_EnCours", 12.5f);
+        PlayerPrefs.SetFloat("Distance_Player_Ordi_01_En_Cours", 2);
+        PlayerPrefs.SetFloat("Distance_Player_Ordi_02_En_Cours", 4);
+        Init_Tableau_Score_Course results = Play.Wire(new GameObject("Resultat_Epreuve_Course(Clone)").AddComponent<Init_Tableau_Score_Course>());
+        results.gameObject.AddComponent<AudioSource>();
+        results.a_Victoire = new AudioClip { length = 1 };
+        results.a_Defaite = new AudioClip { length = 1 };
+        results.obj_Record.AddComponent<Animation>();
+        results.obj_Qualifie.AddComponent<Renderer>().enabled = false;
+        results.obj_Coupe.AddComponent<Renderer>().enabled = false;
+        Play.Run(0.3f);
+        return results;
+    }
+
+    [Fact]
+    public void The_race_results_order_the_rows_save_the_best_and_unlock_the_next_event()
+    {
+        Init_Tableau_Score_Course results = Results("Qualif_Course", "Deuxieme");
+
+        Assert.Equal(new[] { "Ordi1", "Joueur", "Ordi2" }, new[] { "obj_Nom_01", "obj_Nom_02", "obj_Nom_03" }.Select(n => Play.Sent(n, "New_Text").Single()));
+        Assert.Equal(new[] { "12.8", "12.5", "13.1" }, new[] { "obj_Temps_01", "obj_Temps_02", "obj_Temps_03" }.Select(n => Play.Sent(n, "New_Text").Single()));
+        Assert.Equal(12.5f, PlayerPrefs.GetFloat("Best_Score_Course"));
+        Assert.True(results.obj_Record.animation.isPlaying);
+        Assert.True(results.obj_Qualifie.renderer.enabled);
+        Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Course_Unlock"));
+        Assert.Same(results.a_Victoire, results.audio.clip);
+        Assert.False(GameObject.Find("Music_Zen").audio.isPlaying);
+        Play.Run(1);
+        Assert.True(GameObject.Find("Music_Zen").audio.isPlaying);
+
+        Engine.Reset();
+        PlayerPrefs.SetFloat("Best_Score_Course", 11);
+        results = Results("Finale_Course", "Deuxieme");
+        Assert.Equal(11, PlayerPrefs.GetFloat("Best_Score_Course"));
+        Assert.False(results.obj_Record.animation.isPlaying);
+        Assert.False(results.obj_Coupe.renderer.enabled);
+        Assert.Equal("Non", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+        Assert.False(PlayerPrefs.HasKey("Finale_Course_Unlock"));
+        Assert.Same(results.a_Defaite, results.audio.clip);
+        Play.Run(1);
+        Assert.False(GameObject.Find("Music_Zen").audio.isPlaying);
     }
 }
