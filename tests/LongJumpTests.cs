@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -68,5 +69,68 @@ public class LongJumpTests
         Assert.Equal(1, Play.Count("Resultat_Epreuve_Saut(Clone)"));
         Assert.Equal(1, Play.Count("Hub_Le_Defi_Du_Coach(Clone)"));
         Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+    }
+
+    [Fact]
+    public void The_advice_card_opens_from_the_button_and_replaces_the_unlock_card()
+    {
+        Manage_Button buttons = new GameObject("Boutons").AddComponent<Manage_Button>();
+        Scenar_Saut_En_Longueur jump = Jump();
+        new GameObject("Elements_Debloque(Clone)");
+        PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Saut");
+
+        buttons.SendMessage("Debloque_Epreuve");
+        Engine.Frame(0.02f);
+
+        Assert.Equal(0, Play.Count("Elements_Debloque(Clone)"));
+        Assert.Equal(1, Play.Count("Vignette_Conseils(Clone)"));
+    }
+
+    static Init_Tableau_Score_Saut_En_Longueur Results(string epreuve, float first, float second, float third)
+    {
+        new GameObject("Music_Zen").AddComponent<AudioSource>().clip = new AudioClip { length = 100 };
+        GameObject.Find("Music_Zen").AddComponent<Manager_Audio>();
+        PlayerPrefs.SetString("Epreuve_En_Cours", epreuve);
+        PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 4);
+        PlayerPrefs.SetFloat("Infos_Saut_En_Longueur_2", first);
+        PlayerPrefs.SetFloat("Infos_Saut_En_Longueur_5", second);
+        PlayerPrefs.SetFloat("Infos_Saut_En_Longueur_8", third);
+        Init_Tableau_Score_Saut_En_Longueur results = Play.Wire(new GameObject("Resultat_Epreuve_Saut(Clone)").AddComponent<Init_Tableau_Score_Saut_En_Longueur>());
+        results.gameObject.AddComponent<AudioSource>();
+        results.a_Victoire = new AudioClip { length = 1 };
+        results.a_Defaite = new AudioClip { length = 1 };
+        results.obj_Record.AddComponent<Animation>();
+        results.obj_Qualifie.AddComponent<Renderer>().enabled = false;
+        results.obj_Coupe.AddComponent<Renderer>().enabled = false;
+        Play.Run(0.3f);
+        return results;
+    }
+
+    [Fact]
+    public void The_jump_results_keep_the_best_trial_and_unlock_the_next_event()
+    {
+        PlayerPrefs.SetFloat("Best_Score_Saut_En_Longueur", 4.2f);
+        Init_Tableau_Score_Saut_En_Longueur results = Results("Qualif_Saut", 4.5f, 0, 3.9f);
+
+        Assert.Equal(4.5f, PlayerPrefs.GetFloat("Best_Score_Saut_En_Longueur"));
+        Assert.True(results.obj_Record.animation.isPlaying);
+        Assert.Equal(-9.48558f, results.Bande_BLeu.transform.localPosition.y);
+        Assert.Equal(new[] { "4.5m" }, Play.Sent("obj_03", "New_Text").ToArray());
+        Assert.Equal(new[] { "Mordu" }, Play.Sent("obj_06", "New_Text").ToArray());
+        Assert.Equal(new[] { "3.9m" }, Play.Sent("obj_09", "New_Text").ToArray());
+        Assert.True(results.obj_Qualifie.renderer.enabled);
+        Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Saut_Unlock"));
+        Play.Run(1);
+        Assert.True(GameObject.Find("Music_Zen").audio.isPlaying);
+
+        Engine.Reset();
+        PlayerPrefs.SetFloat("Best_Score_Saut_En_Longueur", 4.2f);
+        results = Results("Finale_Saut", 2.1f, 3.5f, 0);
+        Assert.Equal(4.2f, PlayerPrefs.GetFloat("Best_Score_Saut_En_Longueur"));
+        Assert.False(results.obj_Record.animation.isPlaying);
+        Assert.Equal(-10.00334f, results.Bande_BLeu.transform.localPosition.y);
+        Assert.False(results.obj_Coupe.renderer.enabled);
+        Assert.Equal("Non", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+        Assert.False(PlayerPrefs.HasKey("Finale_Saut_Unlock"));
     }
 }
