@@ -1,0 +1,44 @@
+using UnityEngine;
+using Xunit;
+
+public class SwimmingTests
+{
+    public SwimmingTests() { Engine.Reset(); }
+
+    [Fact]
+    public void A_swim_goes_to_the_wall_turns_and_comes_back_first()
+    {
+        PlayerPrefs.SetString("Tuto_Long_02", "True");
+        PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Natation");
+        PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 24);
+        new GameObject("Music_Zen");
+        new GameObject("Loading").transform.localPosition = new Vector3(0, 11, 0);
+        Scenar_Natation swim = Play.Wire(new GameObject("Scenar_Natation").AddComponent<Scenar_Natation>());
+        swim.gameObject.AddComponent<AudioSource>();
+        swim.Cercle_En_Cours = null;
+        foreach (GameObject swimmer in new[] { swim.Coureur, swim.Runner_Concurrent_01, swim.Runner_Concurrent_02 })
+            swimmer.transform.position = new Vector3(-3, 0, 0);
+        swim.Move_Speed = 10;
+        swim.Move_Speed_Concurrent = 1;
+        swim.nombre_De_Pastille_Dans_Le_Niveau = 1;
+        Play.Run(0.1f);
+
+        Play.Click(0, 0);
+        Play.RunUntil(() => swim.virage);
+        Assert.Equal(2, swim.Coureur.transform.position.x);
+        Assert.Single(Play.Sent("Runner_Concurrent_02", "InverseDirection"));
+        Play.Run(0.5f);
+        Assert.Equal(2, swim.Coureur.transform.position.x);
+
+        swim.SendMessage("virageTermine");
+        Play.RunUntil(() => swim.Coureur.transform.position.x == -3);
+        Assert.Equal("Premier", PlayerPrefs.GetString("Resultat"));
+        Assert.False(PlayerPrefs.HasKey("Temps_Natation_EnCours"));
+        Play.Run(1.1f);
+
+        Assert.InRange(PlayerPrefs.GetFloat("Temps_Natation_EnCours"), 2, 3);
+        Assert.Equal(1, Play.Count("Resultat_Epreuve_Natation(Clone)"));
+        Assert.Equal(1, Play.Count("Hub_Le_Defi_Du_Coach(Clone)"));
+        Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+    }
+}
