@@ -204,4 +204,33 @@ public class RaceTests
         Play.Run(1);
         Assert.False(GameObject.Find("Music_Zen").audio.isPlaying);
     }
+
+    [Fact]
+    public void The_earlier_race_fires_the_pistol_counts_taps_and_ends_on_the_last_pastille()
+    {
+        Scenar_Course_Old race = Play.Wire(new GameObject("Scenar_Course_Old").AddComponent<Scenar_Course_Old>());
+        race.gameObject.AddComponent<AudioSource>();
+        race.Cercle_En_Cours = null;
+        race.transform.parent = race.Coureur.transform;
+        Pastille(6).transform.parent = race.Cercle_01.transform;
+        GameObject fin = Pastille(10);
+        fin.name = "Fin_De_Course";
+        fin.transform.parent = race.Cercle_01.transform;
+
+        Play.Run(1.3f);
+        Assert.True(race.Move);
+        Assert.Equal(1, race.Coureur.transform.position.x, 1);
+        Assert.StartsWith("Time : ", Play.Sent("obj_Timer", "New_Text").Last());
+
+        Play.RunUntil(() => race.Cercle_En_Cours != null);
+        Play.Click(0, 0);
+        Assert.Single(Play.Sent("Coureur", "AddSpeed"));
+        Assert.Equal(5.2f, race.Cercle_Speed, 3);
+
+        Play.RunUntil(() => race.Fin_Epreuve);
+        Play.Run(0.5f);
+        Assert.Single(Play.Sent("Coureur", "Arrivee"));
+        Assert.False(race.StartTimer);
+        Assert.Equal("Time : " + race.Timer, Play.Sent("obj_Timer", "New_Text").Last());
+    }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -40,5 +41,26 @@ public class SwimmingTests
         Assert.Equal(1, Play.Count("Resultat_Epreuve_Natation(Clone)"));
         Assert.Equal(1, Play.Count("Hub_Le_Defi_Du_Coach(Clone)"));
         Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
+    }
+
+    [Fact]
+    public void The_earlier_swim_turns_each_swimmer_at_the_wall()
+    {
+        Scenar_Natation_old swim = Play.Wire(new GameObject("Scenar_Natation_old").AddComponent<Scenar_Natation_old>());
+        swim.gameObject.AddComponent<AudioSource>();
+        swim.Cercle_En_Cours = null;
+        swim.Move_Speed = 1;
+        foreach (GameObject swimmer in new[] { swim.Coureur, swim.Runner_Concurrent_01, swim.Runner_Concurrent_02 })
+            swimmer.transform.position = new Vector3(-3, 0, 0);
+
+        Play.Run(1.3f);
+        Assert.True(swim.Move);
+        Assert.Empty(Play.Sent("Coureur", "Natation_Virage_FPS"));
+        Play.RunUntil(() => !swim.Premier_Virage);
+        Assert.Single(Play.Sent("Coureur", "Natation_Virage_FPS"));
+        Assert.Empty(Play.Sent("Coureur", "Natation_Parcours_Retour_FPS"));
+        Play.Run(0.7f);
+        Assert.Single(Play.Sent("Coureur", "Natation_Parcours_Retour_FPS"));
+        Assert.Empty(Play.Sent("Runner_Concurrent_01", "Natation_Virage_FPS"));
     }
 }
