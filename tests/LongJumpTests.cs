@@ -88,22 +88,12 @@ public class LongJumpTests
 
     static Init_Tableau_Score_Saut_En_Longueur Results(string epreuve, float first, float second, float third)
     {
-        new GameObject("Music_Zen").AddComponent<AudioSource>().clip = new AudioClip { length = 100 };
-        GameObject.Find("Music_Zen").AddComponent<Manager_Audio>();
         PlayerPrefs.SetString("Epreuve_En_Cours", epreuve);
         PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 4);
         PlayerPrefs.SetFloat("Infos_Saut_En_Longueur_2", first);
         PlayerPrefs.SetFloat("Infos_Saut_En_Longueur_5", second);
         PlayerPrefs.SetFloat("Infos_Saut_En_Longueur_8", third);
-        Init_Tableau_Score_Saut_En_Longueur results = Play.Wire(new GameObject("Resultat_Epreuve_Saut(Clone)").AddComponent<Init_Tableau_Score_Saut_En_Longueur>());
-        results.gameObject.AddComponent<AudioSource>();
-        results.a_Victoire = new AudioClip { length = 1 };
-        results.a_Defaite = new AudioClip { length = 1 };
-        results.obj_Record.AddComponent<Animation>();
-        results.obj_Qualifie.AddComponent<Renderer>().enabled = false;
-        results.obj_Coupe.AddComponent<Renderer>().enabled = false;
-        Play.Run(0.3f);
-        return results;
+        return Play.Results<Init_Tableau_Score_Saut_En_Longueur>("Resultat_Epreuve_Saut(Clone)");
     }
 
     [Fact]

@@ -25,6 +25,23 @@ static class Play
         return component;
     }
 
+    // An event's results screen as its prefab holds it: the music behind, its two sounds, the record
+    // animation and the hidden qualified and cup marks; the fields have the same names in each event.
+    public static T Results<T>(string name) where T : MonoBehaviour, new()
+    {
+        new GameObject("Music_Zen").AddComponent<AudioSource>().clip = new AudioClip { length = 100 };
+        GameObject.Find("Music_Zen").AddComponent<Manager_Audio>();
+        T results = Wire(new GameObject(name).AddComponent<T>());
+        results.gameObject.AddComponent<AudioSource>();
+        foreach (string clip in new[] { "a_Victoire", "a_Defaite" })
+            typeof(T).GetField(clip).SetValue(results, new AudioClip { name = clip, length = 1 });
+        ((GameObject)typeof(T).GetField("obj_Record").GetValue(results)).AddComponent<Animation>();
+        foreach (string mark in new[] { "obj_Qualifie", "obj_Coupe" })
+            ((GameObject)typeof(T).GetField(mark).GetValue(results)).AddComponent<Renderer>().enabled = false;
+        Run(0.3f);
+        return results;
+    }
+
     public static void Click(float x, float y)
     {
         Input.mousePosition = new Vector3(x * 100, y * 100);

@@ -157,23 +157,13 @@ public class RaceTests
 
     static Init_Tableau_Score_Course Results(string epreuve, string resultat)
     {
-        new GameObject("Music_Zen").AddComponent<AudioSource>().clip = new AudioClip { length = 100 };
-        GameObject.Find("Music_Zen").AddComponent<Manager_Audio>();
         PlayerPrefs.SetString("Epreuve_En_Cours", epreuve);
         PlayerPrefs.SetString("Resultat", resultat);
         PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 14.1f);
         PlayerPrefs.SetFloat("Temps_Course_EnCours", 12.5f);
         PlayerPrefs.SetFloat("Distance_Player_Ordi_01_En_Cours", 2);
         PlayerPrefs.SetFloat("Distance_Player_Ordi_02_En_Cours", 4);
-        Init_Tableau_Score_Course results = Play.Wire(new GameObject("Resultat_Epreuve_Course(Clone)").AddComponent<Init_Tableau_Score_Course>());
-        results.gameObject.AddComponent<AudioSource>();
-        results.a_Victoire = new AudioClip { length = 1 };
-        results.a_Defaite = new AudioClip { length = 1 };
-        results.obj_Record.AddComponent<Animation>();
-        results.obj_Qualifie.AddComponent<Renderer>().enabled = false;
-        results.obj_Coupe.AddComponent<Renderer>().enabled = false;
-        Play.Run(0.3f);
-        return results;
+        return Play.Results<Init_Tableau_Score_Course>("Resultat_Epreuve_Course(Clone)");
     }
 
     [Fact]
