@@ -17,5 +17,5 @@ namespace Boo.Lang.Runtime
     }
 }
 
-namespace Boo.Lang { public static class Builtins { } }
-namespace UnityScript.Lang { public static class UnityBuiltins { } }
+namespace Boo.Lang { internal static class Builtins { } }
+namespace UnityScript.Lang { internal static class UnityBuiltins { } }

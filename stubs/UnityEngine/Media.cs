@@ -19,11 +19,10 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1;
         public bool mute;
-        public bool loop;
 
         public bool isPlaying
         {
-            get { return playing && clip != null && (loop || Time.time - playedAt < clip.length); }
+            get { return playing && clip != null && Time.time - playedAt < clip.length; }
         }
 
         public void Play() { playing = true; playedAt = Time.time; }
