@@ -204,9 +204,13 @@ public class MenuTests
         Assert.Equal(1, Play.Count("Elements_Debloque(Clone)"));
 
         Screen("Sport_Course(Clone)");
+        Screen("Resultat_Epreuve_Course(Clone)");
         Press(menu, "Hub_Revenir_Choix_Sport");
         Assert.Equal(0, Play.Count("Sport_Course(Clone)"));
+        Assert.Equal(0, Play.Count("Resultat_Epreuve_Course(Clone)"));
         Assert.Equal(1, Play.Count("Choix_Epreuve(Clone)"));
+        foreach (string kept in new[] { "Gestion_Des_Elements_Dans_La_Scene", "Music_Zen", "Loading", "Menu" })
+            Assert.NotNull(GameObject.Find(kept));
     }
 
     [Fact]

@@ -80,6 +80,7 @@ namespace UnityEngine
 
         static void Kill(GameObject go)
         {
+            if (go.destroyed) return;
             foreach (GameObject child in scene.Where(g => g.transform.parent == go.transform).ToList()) Kill(child);
             scene.Remove(go);
             go.destroyed = true;
