@@ -127,6 +127,7 @@ public class MenuTests
     public void The_first_race_opens_the_tutorial_and_later_ones_the_race()
     {
         Manage_Button menu = Menu();
+        menu.temps_Avant_Activation = 0.5f;
         Press(menu, "Load_Epreuve_Course_Qualif");
         Play.Run(0.6f);
         Assert.Equal("Tuto", PlayerPrefs.GetString("Epreuve_En_Cours"));
@@ -134,6 +135,8 @@ public class MenuTests
 
         PlayerPrefs.SetInt("Tuto_Premiere_Fois", 1);
         PlayerPrefs.SetString("Qualif_Course_Unlock", "Oui");
+        Press(menu, "Load_Epreuve_Course_Demi");
+        Play.Run(0.1f);
         Press(menu, "Load_Epreuve_Course_Demi");
         Play.Run(0.6f);
         Assert.Equal("Demi_Course", PlayerPrefs.GetString("Epreuve_En_Cours"));

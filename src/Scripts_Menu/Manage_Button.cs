@@ -38,6 +38,7 @@ public class Manage_Button : MonoBehaviour
             if (!(timer <= (float) temps_Avant_Activation))
             {
                 Attendre_Avant_Activation = true;
+                timer = 0;
             }
         }
         if (!Attendre_Init_Facebook)
