@@ -11,7 +11,7 @@ public class coupe : MonoBehaviour
 
     public virtual void Start()
     {
-        if (!String.IsNullOrEmpty(PlayerPrefs.GetString(RuntimeServices.op_Addition(this.nom, "_Unlock"))))
+        if (!String.IsNullOrEmpty(PlayerPrefs.GetString(RuntimeServices.op_Addition(this.nom, "_Unlock"))) && PlayerPrefs.GetString(RuntimeServices.op_Addition(this.nom, "_Unlock")) != "False")
         {
             renderer.enabled = true;
         }

@@ -275,6 +275,11 @@ public class ChallengeTests
         Assert.Equal(new[] { "Défi raté!" }, Play.Sent("obj_Defi", "New_Text").ToArray());
         Assert.Equal("True", PlayerPrefs.GetString("Mini_Epreuve_7_Unlock"));
         Assert.Equal("False", PlayerPrefs.GetString("Mini_Epreuve_Coupe7_Unlock"));
+        GameObject cup = new GameObject("Coupe7");
+        cup.AddComponent<Renderer>().enabled = false;
+        cup.AddComponent<coupe>().nom = "Mini_Epreuve_Coupe7";
+        Engine.Frame(0.02f);
+        Assert.False(cup.renderer.enabled);
         Assert.Equal(new[] { "Oeil_Lapin_Pleure" }, Play.Sent("oeil_Droit", "jouerAnimation").ToArray());
     }
 }
