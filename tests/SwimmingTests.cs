@@ -31,13 +31,19 @@ public class SwimmingTests
         Play.Run(0.5f);
         Assert.Equal(2, swim.Coureur.transform.position.x);
 
+        swim.Runner_Concurrent_01.transform.position = new Vector3(-2.5f, 0, 0);
         swim.SendMessage("virageTermine");
         Play.RunUntil(() => swim.Coureur.transform.position.x == -3);
         Assert.Equal("Premier", PlayerPrefs.GetString("Resultat"));
         Assert.False(PlayerPrefs.HasKey("Temps_Natation_EnCours"));
+        float chronoAtTouch = swim.Conversion_Chrono;
         Play.Run(1.1f);
 
-        Assert.InRange(PlayerPrefs.GetFloat("Temps_Natation_EnCours"), 2, 3);
+        Assert.Equal("Premier", PlayerPrefs.GetString("Resultat"));
+        Assert.Equal(chronoAtTouch, PlayerPrefs.GetFloat("Temps_Natation_EnCours"));
+        Assert.InRange(chronoAtTouch, 1, 2);
+        Assert.NotEmpty(Play.Sent("Coureur", "animation_swim_Win"));
+        Assert.Empty(Play.Sent("Coureur", "animation_swim_Lose"));
         Assert.Equal(1, Play.Count("Resultat_Epreuve_Natation(Clone)"));
         Assert.Equal(1, Play.Count("Hub_Le_Defi_Du_Coach(Clone)"));
         Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));

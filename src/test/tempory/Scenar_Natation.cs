@@ -971,7 +971,7 @@ public class Scenar_Natation : MonoBehaviour
 		if (obj_Planche) 
 			Distance_Entre_Player_Et_Planche = obj_Planche.transform.position.x - position.x;
 		
-		if (!WaitStartTime) {
+		if (!WaitStartTime && !DesynchroConcurrentsDuPlayer) {
 		
 		Chrono += Time.deltaTime;
 		
@@ -1412,6 +1412,7 @@ public class Scenar_Natation : MonoBehaviour
 	
 	public void FinDeCourse_Natation ()
 	{
+		DesynchroConcurrentsDuPlayer = true;
 		Precision_Globale = Pourcentage_Vitesse_Max_Avant_Saut / nombre_De_Pastille_Dans_Le_Niveau;
 		PlayerPrefs.SetFloat ("Precision_Globale_Natation_En_Cours", Precision_Globale);
 		
@@ -1453,7 +1454,7 @@ public class Scenar_Natation : MonoBehaviour
 		
 		
 		if (Runner_Concurrent_01)
-			if (Coureur.transform.localPosition.x - Runner_Concurrent_01.transform.localPosition.x < 0) {
+			if (Coureur.transform.localPosition.x - Runner_Concurrent_01.transform.localPosition.x > 0) {
 				Coureur.SendMessage ("animation_swim_Lose");
 				return;
 			}
