@@ -36,6 +36,7 @@ public class LongJumpTests
     static void GoodJump(Scenar_Saut_En_Longueur jump)
     {
         Play.Click(0, 0);
+        Play.Click(0, 0); // a second tap during the run-up's wait starts no other trial
         Play.RunUntil(() => jump.CheckSaut && jump.Distance_Entre_Player_Et_Planche < 0.5f);
         Play.Click(0, 0);
         Play.RunUntil(() => !jump.Demarrer_Epreuve);

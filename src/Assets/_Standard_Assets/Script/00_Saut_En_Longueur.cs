@@ -248,6 +248,7 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		
 		TimeBeforeStart=0;
 		WaitStartTime=true;
+		ResterSurEssai=false;
 		
 		Essai+=1;
 	}
