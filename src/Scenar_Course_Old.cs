@@ -208,7 +208,7 @@ public class Scenar_Course_Old : MonoBehaviour {
 				
 		if(Cercle_En_Cours != null)
 			if(Input.GetKeyDown("y") || Input.GetMouseButtonDown(0))
-				if(Mathf.Abs(Cercle_En_Cours.transform.position.x - position.x) <= 2)
+				if(Mathf.Abs(Cercle_En_Cours.transform.position.x - position.x) <= 2 && Cercle_En_Cours.tag != "rond_Valide")
 				{
 					G_anneaux.SendMessage("Scale");
 					Cercle_En_Cours.tag = "rond_Valide";
@@ -287,7 +287,7 @@ public class Scenar_Course_Old : MonoBehaviour {
 		{
 				Cercle_Speed = 12;
 				
-				float Diff_Dist_02 = (Coureur.transform.position.x - Runner_Concurrent_01.transform.position.x);
+				float Diff_Dist_02 = Runner_Concurrent_01 ? (Coureur.transform.position.x - Runner_Concurrent_01.transform.position.x) : 0;
 				if(Diff_Dist_02 > 2)
 				{
 					Move_Speed_Concurrent  += 0.6f;
@@ -307,7 +307,7 @@ public class Scenar_Course_Old : MonoBehaviour {
 		}
 		else if(Cercle_Speed <= 12)
 		{
-				float Diff_Dist = (Coureur.transform.position.x - Runner_Concurrent_01.transform.position.x);
+				float Diff_Dist = Runner_Concurrent_01 ? (Coureur.transform.position.x - Runner_Concurrent_01.transform.position.x) : 0;
 				Cercle_Speed  -= 0.2f;
 				if(Diff_Dist > 2)
 				{
@@ -335,9 +335,9 @@ public class Scenar_Course_Old : MonoBehaviour {
     gos = GameObject.FindGameObjectsWithTag("rond_Avant"); 
     foreach (GameObject go in gos)
     { 
+        position = transform.position;
         Vector3 diff = (go.transform.position - position);
         float curDistance = diff.sqrMagnitude; 
-        position = transform.position;
         
         if (curDistance <= distance)
         { 
@@ -359,9 +359,9 @@ public class Scenar_Course_Old : MonoBehaviour {
 	 gosR = GameObject.FindGameObjectsWithTag("rond_Rouge");
     foreach (GameObject gob in gosR)
     { 
+        position = transform.position;
         Vector3 diffb = (gob.transform.position - position);
         float curDistanceb = diffb.sqrMagnitude; 
-        position = transform.position;
         
         if (curDistanceb > 4*distance)
         { 

@@ -201,9 +201,12 @@ public class RaceTests
         Scenar_Course_Old race = Play.Wire(new GameObject("Scenar_Course_Old").AddComponent<Scenar_Course_Old>());
         race.gameObject.AddComponent<AudioSource>();
         race.Cercle_En_Cours = null;
+        race.Runner_Concurrent_01 = race.Runner_Concurrent_02 = null;
         race.transform.parent = race.Coureur.transform;
         Pastille(6).transform.parent = race.Cercle_01.transform;
-        GameObject fin = Pastille(10);
+        GameObject untouched = Pastille(11);
+        untouched.transform.parent = race.Cercle_01.transform;
+        GameObject fin = Pastille(14);
         fin.name = "Fin_De_Course";
         fin.transform.parent = race.Cercle_01.transform;
 
@@ -216,6 +219,12 @@ public class RaceTests
         Play.Click(0, 0);
         Assert.Single(Play.Sent("Coureur", "AddSpeed"));
         Assert.Equal(5.2f, race.Cercle_Speed, 3);
+        Play.Click(0, 0);
+        Assert.Single(Play.Sent("Coureur", "AddSpeed"));
+        Assert.Equal(5, race.Cercle_Speed, 3);
+        Play.RunUntil(() => race.Cercle_En_Cours == untouched);
+        Play.RunUntil(() => untouched.tag == "rond_Valide", 1);
+        Assert.Equal(4.8f, race.Cercle_Speed, 3);
 
         Play.RunUntil(() => race.Fin_Epreuve);
         Play.Run(0.5f);
