@@ -147,13 +147,13 @@ public class Scenar_Natation_old : MonoBehaviour
             this.Premier_Virage = false;
             StartCoroutine_Auto(Virage());
         }
-        this.Distance_Parcouru_C1 = this.Runner_Concurrent_01.transform.position.x + 3f;
+        this.Distance_Parcouru_C1 = this.Runner_Concurrent_01 ? this.Runner_Concurrent_01.transform.position.x + 3f : 0f;
         if (this.Distance_Parcouru_C1 > 3.5f && this.Premier_Virage_C1)
         {
             this.Premier_Virage_C1 = false;
             StartCoroutine_Auto(Virage2());
         }
-        this.Distance_Parcouru_C2 = this.Runner_Concurrent_02.transform.position.x + 3f;
+        this.Distance_Parcouru_C2 = this.Runner_Concurrent_02 ? this.Runner_Concurrent_02.transform.position.x + 3f : 0f;
         if (this.Distance_Parcouru_C2 > 3.5f && this.Premier_Virage_C2)
         {
             this.Premier_Virage_C2 = false;
@@ -214,6 +214,7 @@ public class Scenar_Natation_old : MonoBehaviour
                     audio.PlayOneShot(this.a_Ok);
                     this.AddSpeed();
                     Coureur.SendMessage("AddSpeed");
+                    this.Cercle_En_Cours = null;
                     return;
                 }
             }
@@ -268,9 +269,9 @@ public class Scenar_Natation_old : MonoBehaviour
         for (int i = 0; i < array2.Length; i++)
         {
             GameObject gameObject = array2[i];
+            this.position = base.transform.position;
             Vector3 vector = gameObject.transform.position - this.position;
             float sqrMagnitude = vector.sqrMagnitude;
-            this.position = base.transform.position;
             if (sqrMagnitude < (float)this.distance)
             {
                 this.Cercle_En_Cours = gameObject;

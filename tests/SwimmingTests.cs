@@ -68,5 +68,23 @@ public class SwimmingTests
         Play.Run(0.7f);
         Assert.Single(Play.Sent("Coureur", "Natation_Parcours_Retour_FPS"));
         Assert.Empty(Play.Sent("Runner_Concurrent_01", "Natation_Virage_FPS"));
+
+        // Alone in the pool: the swimmer still turns, and a pastille counts once however often it is tapped.
+        Engine.Reset();
+        swim = Play.Wire(new GameObject("Scenar_Natation_old").AddComponent<Scenar_Natation_old>());
+        swim.gameObject.AddComponent<AudioSource>();
+        swim.Cercle_En_Cours = swim.Runner_Concurrent_01 = swim.Runner_Concurrent_02 = null;
+        swim.Move_Speed = 1;
+        swim.Coureur.transform.position = new Vector3(-3, 0, 0);
+        GameObject pastille = new GameObject("Pastille");
+        pastille.AddComponent<Pastille>();
+        pastille.tag = "rond_Avant";
+        pastille.transform.position = new Vector3(10, 0, 0);
+        pastille.transform.parent = swim.Cercle_01.transform;
+        Play.RunUntil(() => swim.Cercle_En_Cours != null);
+        Play.Click(0, 0);
+        Play.Click(0, 0);
+        Assert.Single(Play.Sent("Coureur", "AddSpeed"));
+        Play.RunUntil(() => !swim.Premier_Virage);
     }
 }
