@@ -92,7 +92,7 @@ public class Scenar_MiniGame : MonoBehaviour {
 	public GameObject obj_Num_Essai_02;
 	public int ran_Min_Saut;
 	public float longueur_Saut_01;
-	public float[] arr_resultat = {0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f};
+	public float[] arr_resultat = {0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f, 0.1f};
 	public GameObject obj_Texte_Parfait;
 	public GameObject obj_Intro_Qualif;
 	public GameObject obj_Intro_Best_Score;
@@ -318,9 +318,9 @@ public class Scenar_MiniGame : MonoBehaviour {
 					PlayerPrefs.SetFloat("Distance_Player_Ordi_02_En_Cours",D_finale_P_C2);
 					
 					
-					if(D_finale_P_C1 > 0){
+					if(D_finale_P_C1 > 0 && D_finale_P_C2 > 0){
 						PlayerPrefs.SetString("Resultat","Premier");
-					}else if(D_finale_P_C2 > 0){
+					}else if(D_finale_P_C1 < 0 && D_finale_P_C2 < 0){
 						PlayerPrefs.SetString("Resultat","Troisieme");
 					}else{
 						PlayerPrefs.SetString("Resultat","Deuxieme");
@@ -425,7 +425,7 @@ public class Scenar_MiniGame : MonoBehaviour {
 						
 						Info_Apres_Epreuve_01.SendMessage("Back");
 						
-						if(Info_Avant_Epreuve_02)
+						if(Info_Apres_Epreuve_02)
 							Info_Apres_Epreuve_02.SendMessage("Back");
 						
 						if(Info_Pendant_Epreuve_01)
@@ -670,7 +670,7 @@ public class Scenar_MiniGame : MonoBehaviour {
 							Cercle_En_Cours.tag = "rond_Valide_Long";
 							if(tcheck <= 0.5f)
 							{
-								Pourcentage_Precision = 100 - ((tcheck * 100)/0.5f);
+								Pourcentage_Precision = (tcheck * 100)/0.5f;
 							}
 							else
 							{

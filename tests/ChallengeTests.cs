@@ -53,6 +53,7 @@ public class ChallengeTests
         Scenar_MiniGame game = Challenge(1, 6);
         game.obj_MiniGame_01.AddComponent<Animation>();
         game.nom_anim_01 = "Bouteille";
+        game.Runner_Concurrent_01.transform.position = new Vector3(1000, 0, 0);
         Assert.Equal(1, PlayerPrefs.GetInt("NumeroDuDefiEnCours"));
 
         game.Phase2_Fond.transform.localPosition = Vector3.zero;
@@ -76,6 +77,7 @@ public class ChallengeTests
 
         Play.RunUntil(() => PlayerPrefs.HasKey("CompteurItemEnCours"));
         Assert.Equal(2, PlayerPrefs.GetInt("CompteurItemEnCours"));
+        Assert.Equal("Deuxieme", PlayerPrefs.GetString("Resultat"));
         Assert.Equal(1, Play.Count("Hub_Defi_Termine(Clone)"));
     }
 
@@ -101,6 +103,22 @@ public class ChallengeTests
             Assert.Equal(100, game.G_Bouton.transform.localPosition.y);
             Assert.Equal(1, Play.Count("Hub_Defi_Termine(Clone)"));
         }
+    }
+
+    [Fact]
+    public void A_long_pastille_scores_by_how_long_it_is_held()
+    {
+        Scenar_MiniGame game = Challenge(1, 3);
+        GameObject longue = GameObject.Find("Pastille_1");
+        longue.tag = "rond_Avant_Long";
+        Play.Click(0, 0);
+        Play.RunUntil(() => game.Cercle_En_Cours == longue);
+        Input.SetMouseButton(0, true);
+        Play.Run(0.12f);
+        Input.SetMouseButton(0, false);
+        Engine.Frame(0.02f);
+        Assert.Equal("rond_Valide_Long", longue.tag);
+        Assert.Equal("20%", Play.Sent("obj_Precision", "New_Text").Last());
     }
 
     [Fact]

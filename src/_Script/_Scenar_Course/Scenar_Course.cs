@@ -94,7 +94,7 @@ public class Scenar_Course : MonoBehaviour
     public GameObject obj_Num_Essai_02;
     public int ran_Min_Saut;
     public float longueur_Saut_01;
-    public float[] arr_resultat = { 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F };
+    public float[] arr_resultat = { 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F, 0.1F };
     public GameObject obj_Texte_Parfait;
     public GameObject obj_Intro_Qualif;
     public GameObject obj_Intro_Best_Score;
@@ -574,7 +574,7 @@ public class Scenar_Course : MonoBehaviour
                                         G_anneaux.SendMessage("Scale");
                                         Cercle_En_Cours.tag = "rond_Valide_Long";
                                         if (tcheck <= 0.5F)
-                                            Pourcentage_Precision = 100 - ((tcheck * 100) / 0.5F);
+                                            Pourcentage_Precision = (tcheck * 100) / 0.5F;
                                         else
                                         {
                                             Pourcentage_Precision = 100;

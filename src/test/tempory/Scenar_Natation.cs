@@ -697,7 +697,7 @@ public class Scenar_Natation : MonoBehaviour
 														obj_Texte_Parfait.SendMessage ("Sprite_Parfait");
 														Pourcentage_Precision = 100;
 													} else {
-														Pourcentage_Precision = 100 - (tcheck * 100 / 0.5F);
+														Pourcentage_Precision = tcheck * 100 / 0.5F;
 													}
 													
 													AddSpeed(Pourcentage_Precision) ;
