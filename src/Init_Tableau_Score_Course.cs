@@ -45,7 +45,7 @@ public class Init_Tableau_Score_Course : MonoBehaviour {
 	public IEnumerator Start () {
 		yield return new WaitForSeconds (0.2f);
 		
-		Temp_Compare = Mathf.Floor(PlayerPrefs.GetFloat(Temps_En_Cours)*100)/100;
+		Temp_Compare = Mathf.Round(PlayerPrefs.GetFloat(Temps_En_Cours)*100)/100;
 		
 		Gestion_Obj_DistanceSuat0 (Temp_Compare);
 		Gestion_Obj_DistanceSuat (Temp_Compare);
@@ -56,7 +56,7 @@ public class Init_Tableau_Score_Course : MonoBehaviour {
 		
 		//*************************** Partie gestion des ordis et player ****************************
 		
-		float Temps_Player = Mathf.Floor(PlayerPrefs.GetFloat(Temps_En_Cours)*100)/100;
+		float Temps_Player = Mathf.Round(PlayerPrefs.GetFloat(Temps_En_Cours)*100)/100;
 		float distance_Ordi_01 = Mathf.Floor(PlayerPrefs.GetFloat("Distance_Player_Ordi_01_En_Cours")*15)/100;
 		float distance_Ordi_02 = Mathf.Floor(PlayerPrefs.GetFloat("Distance_Player_Ordi_02_En_Cours")*15)/100;
 		
@@ -240,7 +240,7 @@ public class Init_Tableau_Score_Course : MonoBehaviour {
 	
 	public void Gestion_Obj_DistanceSuat3(float chiffre)
 	{
-		float chiffre2 = Mathf.Floor(chiffre*100) % 10;
+		float chiffre2 = Mathf.Round(chiffre*100) % 10;
 	
 		if(chiffre2 == 0)								obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 0);
 		else if(chiffre2 == 1)							obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 1);

@@ -208,7 +208,7 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 
 		public void Gestion_Obj_DistanceSuat2(float chiffre)
 	{
-		float num = Mathf.Floor(chiffre * 10f) % 10f;
+		float num = Mathf.Floor(Mathf.Round(chiffre * 100f) / 10f) % 10f;
 		if (num == 0f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 0);

@@ -1179,7 +1179,7 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 	
 	public void Gestion_Obj_DistanceSuat(float chiffre)
 	{
-		float chiffreAffiche = Mathf.Floor(chiffre) % 10 ;
+		float chiffreAffiche = Mathf.Floor(Mathf.Round(chiffre*100)/100) % 10 ;
 
 			if(chiffreAffiche==0)
 				obj_Chiffre_Metre.SendMessage("Change_Chiffre",0);
@@ -1214,7 +1214,7 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 	
 	public void Gestion_Obj_DistanceSuat2(float chiffre)
 	{
-		float chiffreAffiche = Mathf.Floor(chiffre*10) % 10 ;
+		float chiffreAffiche = Mathf.Floor(Mathf.Round(chiffre*100)/10) % 10 ;
 
 			if(chiffreAffiche==0)
 				obj_Chiffre_Dixieme.SendMessage("Change_Chiffre",0);
