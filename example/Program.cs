@@ -36,6 +36,7 @@ static class Program
             {
                 GameObject target = GameObject.Find(words[0]);
                 if (target == null) Console.WriteLine("no object " + words[0]);
+                else if (words.Length == 1) Console.WriteLine("no message for " + words[0]);
                 else if (words.Length == 2) target.SendMessage(words[1]);
                 else target.SendMessage(words[1], Argument(words[2]));
                 Engine.Frame(0.02f);

@@ -32,7 +32,7 @@ public class Defi_Termine : MonoBehaviour
 		}
 		else
 		{
-			obj_nombre_Item.SendMessage("New_Text", (nom_But + "/") + Nombre_Objet_Necessaire);
+			obj_nombre_Item.SendMessage("New_Text", ((nom_But + 0) + "/") + Nombre_Objet_Necessaire);
 		}
 		if (PlayerPrefs.GetInt("CompteurItemEnCours") >= Nombre_Objet_Necessaire)
 		{

@@ -129,7 +129,7 @@ public class Frise_Gestionnaire_Quiz : MonoBehaviour
 			temp.SendMessage("StartMiniGAme");
 		}
 		
-		if(Question_En_Cours != 0 || Question_En_Cours != 10 || Question_En_Cours != 20 || Question_En_Cours != 30 || Question_En_Cours != 40 || Question_En_Cours != 50)
+		if(Question_En_Cours != 0 && Question_En_Cours != 10 && Question_En_Cours != 20 && Question_En_Cours != 30 && Question_En_Cours != 40 && Question_En_Cours != 50)
 		{
 			obj_Question_En_Cours.SendMessage("FadeOut");
 			

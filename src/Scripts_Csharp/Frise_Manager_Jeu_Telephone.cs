@@ -89,7 +89,7 @@ public class Frise_Manager_Jeu_Telephone : MonoBehaviour
 
     public void End_Mini_Game_Telephone()
     {
-        if (Valeur_Chiffre_01 == bonne_Rep_Chiffre_01 && Valeur_Chiffre_02 == bonne_Rep_Chiffre_02 && Valeur_Chiffre_03 == bonne_Rep_Chiffre_03 && Valeur_Chiffre_04 == bonne_Rep_Chiffre_04)
+        if (Chiffre_En_Cours == 4 && Valeur_Chiffre_01 == bonne_Rep_Chiffre_01 && Valeur_Chiffre_02 == bonne_Rep_Chiffre_02 && Valeur_Chiffre_03 == bonne_Rep_Chiffre_03 && Valeur_Chiffre_04 == bonne_Rep_Chiffre_04)
         {
             GameObject Gestionnaire_Quiz = GameObject.Find("Gestionnaire_Quiz");
             Gestionnaire_Quiz.SendMessage("AfficherBonneReponse");

@@ -597,6 +597,10 @@ public class Manage_Button : MonoBehaviour
             {
                 obj_audio_Foule.audio.mute = false;
             }
+            if (obj_audio_Starter)
+            {
+                obj_audio_Starter.audio.Play();
+            }
             obj_manger_Jeu.SendMessage("PauseMode");
             obj_Player.SendMessage("PauseMode");
         }
@@ -759,7 +763,8 @@ public class Manage_Button : MonoBehaviour
         {
             PlayerPrefs.SetInt("Mini_Epreuve_En_Cours", 0);
         }
-        PlayerPrefs.SetInt("Mini_Epreuve_En_Cours",(int) (PlayerPrefs.GetInt("Mini_Epreuve_En_Cours") + 1));
+        if (Attendre_Avant_Activation)
+            PlayerPrefs.SetInt("Mini_Epreuve_En_Cours",(int) (PlayerPrefs.GetInt("Mini_Epreuve_En_Cours") + 1));
         Charger_Defi(PlayerPrefs.GetInt("Mini_Epreuve_En_Cours"));
     }
     public void Charger_Defi(int numeroDuDefi)
