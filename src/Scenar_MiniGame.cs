@@ -939,9 +939,9 @@ public class Scenar_MiniGame : MonoBehaviour {
 			
 		
 	    foreach(GameObject go01 in gos01) {	            				
+			this.position = this.transform.position;
 	        diff = go01.transform.position - this.position;
         	curDistance = diff.sqrMagnitude;
-			this.position = this.transform.position;
 			           
 	        if (curDistance <= distance) {
 				Cercle_En_Cours = go01;
@@ -968,9 +968,9 @@ public class Scenar_MiniGame : MonoBehaviour {
 		
 		
 	    foreach(GameObject go02 in gos02) {	            				
+			this.position = this.transform.position;
 	        diff = go02.transform.position - this.position;
         	curDistance = diff.sqrMagnitude;
-			this.position = this.transform.position;
 
 			
 	        if (curDistance > (2 * distance) && go02.name != "Fin_De_Course") {
@@ -989,9 +989,9 @@ public class Scenar_MiniGame : MonoBehaviour {
 		gos03 = GameObject.FindGameObjectsWithTag("rond_Avant_Long");
 		
 	    foreach(GameObject go03 in gos03) {	            				
+			this.position = this.transform.position;
 	        diff = go03.transform.position - this.position;
         	curDistance = diff.sqrMagnitude;
-			this.position = this.transform.position;
 			           
 	        if (curDistance <= (distance * 10)) {
 				Cercle_En_Cours = go03;
@@ -1006,9 +1006,9 @@ public class Scenar_MiniGame : MonoBehaviour {
 		GameObject[] gos04 = null;
 		gos04 = GameObject.FindGameObjectsWithTag("rong_Long_En_Cours");
 	    foreach(GameObject go04 in gos04) {	            				
+			this.position = this.transform.position;
 	        diff = go04.transform.position - this.position;
         	curDistance = diff.sqrMagnitude;
-			this.position = this.transform.position;
 			           
 	        if (Cercle_En_Cours != null && Cercle_En_Cours.name == go04.name && curDistance < 1.5f && go04.name != "Fin_De_Course") {
 				go04.SendMessage("Change_Color_Red_Long");
@@ -1023,9 +1023,9 @@ public class Scenar_MiniGame : MonoBehaviour {
 		GameObject[] gos05 = null;
 		gos05 = GameObject.FindGameObjectsWithTag("rond_Long_En_Cours_Touch");
 	    foreach(GameObject go05 in gos05) {	            				
+			this.position = this.transform.position;
 	        diff = go05.transform.position - this.position;
         	curDistance = diff.sqrMagnitude;
-			this.position = this.transform.position;
 			           
 	        if (Cercle_En_Cours != null && Cercle_En_Cours.name == go05.name && curDistance > 10 && go05.name != "Fin_De_Course") {
 				go05.SendMessage("Change_Color_Red_Long");

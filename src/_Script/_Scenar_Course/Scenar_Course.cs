@@ -837,9 +837,9 @@ public class Scenar_Course : MonoBehaviour
 
         foreach (GameObject cercles in enemies)
         {
+            position = transform.position;
             Vector3 diff = cercles.transform.position - position;
             curDistance = diff.sqrMagnitude;
-            position = transform.position;
             if (curDistance <= distance)
             {
                 if (obj_Doigt)
@@ -852,9 +852,9 @@ public class Scenar_Course : MonoBehaviour
         enemies = GameObject.FindGameObjectsWithTag("rond_Rouge");
         foreach (GameObject cercles in enemies)
         {
+            position = transform.position;
             Vector3 diff = cercles.transform.position - position;
             curDistance = diff.sqrMagnitude;
-            position = transform.position;
 
             if (curDistance > 4 * distance)
                 if (cercles.name != "Fin_De_Course")
@@ -869,9 +869,9 @@ public class Scenar_Course : MonoBehaviour
 
         foreach (GameObject cercles in enemies)
         {
+            position = transform.position;
             Vector3 diff = cercles.transform.position - position;
             curDistance = diff.sqrMagnitude;
-            position = transform.position;
             if (curDistance <= distance * 10)
             {
                 Cercle_En_Cours = cercles;
@@ -882,9 +882,9 @@ public class Scenar_Course : MonoBehaviour
         enemies = GameObject.FindGameObjectsWithTag("rong_Long_En_Cours");
         foreach (GameObject cercles in enemies)
         {
+            position = transform.position;
             Vector3 diff = cercles.transform.position - position;
             curDistance = diff.sqrMagnitude;
-            position = transform.position;
             if (Cercle_En_Cours != null)
                 if (Cercle_En_Cours.name == cercles.name && curDistance < 1.5f)
                     if (cercles.name != "Fin_De_Course")
@@ -899,9 +899,9 @@ public class Scenar_Course : MonoBehaviour
         enemies = GameObject.FindGameObjectsWithTag("rond_Long_En_Cours_Touch");
         foreach (GameObject cercles in enemies)
         {
+            position = transform.position;
             Vector3 diff = cercles.transform.position - position;
             curDistance = diff.sqrMagnitude;
-            position = transform.position;
             if (Cercle_En_Cours != null)
                 if (Cercle_En_Cours.name == cercles.name && curDistance > 10)
                     if (cercles.name != "Fin_De_Course")

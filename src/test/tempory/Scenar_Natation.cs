@@ -991,9 +991,9 @@ public class Scenar_Natation : MonoBehaviour
 		
 		gos = GameObject.FindGameObjectsWithTag ("rond_Avant");
 		foreach (GameObject go in gos) {
+			position = transform.position;
 			Vector3 diff = go.transform.position - position;
 			curDistance = diff.sqrMagnitude;
-			position = transform.position;
 			
 			if (curDistance <= distance) {
 				Cercle_En_Cours = go;
@@ -1009,9 +1009,9 @@ public class Scenar_Natation : MonoBehaviour
 		
 		gos = GameObject.FindGameObjectsWithTag ("rond_Avant");
 		foreach (GameObject go in gos) {
+			position = transform.position;
 			Vector3 diff = go.transform.position - position;
 			curDistance = diff.sqrMagnitude;
-			position = transform.position;
 			
 			if (curDistance < 2 * distance) {
 		
@@ -1026,9 +1026,9 @@ public class Scenar_Natation : MonoBehaviour
 		
 		gos = GameObject.FindGameObjectsWithTag ("rond_Rouge");
 		foreach (GameObject go in gos) {
+			position = transform.position;
 			Vector3 diff = go.transform.position - position;
 			curDistance = diff.sqrMagnitude;
-			position = transform.position;
 			
 			if (curDistance > 4 * distance && go.name != "Fin_De_Course") {
 				RemoveSpeed ();
@@ -1040,9 +1040,9 @@ public class Scenar_Natation : MonoBehaviour
 		
 		gos = GameObject.FindGameObjectsWithTag ("rond_Avant_Long");
 		foreach (GameObject go in gos) {
+			position = transform.position;
 			Vector3 diff = go.transform.position - position;
 			curDistance = diff.sqrMagnitude;
-			position = transform.position;
 			if (curDistance <= distance * 10) {
 				Cercle_En_Cours = go;
 				go.tag = "rong_Long_En_Cours";
@@ -1053,9 +1053,9 @@ public class Scenar_Natation : MonoBehaviour
 		
 		gos = GameObject.FindGameObjectsWithTag ("rong_Long_En_Cours");
 		foreach (GameObject go in gos) {		
+			position = transform.position;
 			Vector3 diff = go.transform.position - position;
 			curDistance = diff.sqrMagnitude;
-			position = transform.position;
 			
 			if (Cercle_En_Cours != null)
 				if (Cercle_En_Cours.name == go.name)
@@ -1074,9 +1074,9 @@ public class Scenar_Natation : MonoBehaviour
 		
 		gos = GameObject.FindGameObjectsWithTag ("rond_Long_En_Cours_Touch");
 		foreach (GameObject go in gos) {		
+			position = transform.position;
 			Vector3 diff = go.transform.position - position;
 			curDistance = diff.sqrMagnitude;
-			position = transform.position;
 			if (Cercle_En_Cours != null)
 				if (Cercle_En_Cours.name == go.name)
 					if (curDistance > 10 && go.name != "Fin_De_Course") {

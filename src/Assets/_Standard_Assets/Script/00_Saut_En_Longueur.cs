@@ -972,9 +972,9 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 
 		foreach (GameObject go in gos) 
 		{
+			position = transform.position;
 			delta=go.transform.position-position;
 			curDistance = delta.sqrMagnitude;
-			position = transform.position;
 
 				if (curDistance <= distance)
 				{
@@ -990,9 +990,9 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		
 		foreach (GameObject go in gos) 
 		{
+			position = transform.position;
 			delta=go.transform.position-position;
 			curDistance = delta.sqrMagnitude;
-			position = transform.position;
 
 				if(curDistance>4*distance)
 				if(go.name!="Fin_De_Course")
@@ -1008,9 +1008,9 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		
 		foreach (GameObject go in gos) 
 		{
+			position = transform.position;
 			delta=go.transform.position-position;
 			curDistance = delta.sqrMagnitude;
-			position = transform.position;
 			
 				if (curDistance <= distance*10)
 				{
@@ -1023,9 +1023,9 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		
 		foreach (GameObject go in gos) 
 		{
+			position = transform.position;
 			delta=go.transform.position-position;
 			curDistance = delta.sqrMagnitude;
-			position = transform.position;
 			
 				if(Cercle_En_Cours!=null&&Cercle_En_Cours.name==go.name&&curDistance<1.5f)
 				if(go.name!="Fin_De_Course")
@@ -1045,9 +1045,9 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		
 		foreach (GameObject go in gos) 
 		{
+			position = transform.position;
 			delta=go.transform.position-position;
 			curDistance = delta.sqrMagnitude;
-			position = transform.position;
 			
 				if(Cercle_En_Cours!=null&&Cercle_En_Cours.name==go.name&&curDistance>10)
 				if(go.name!="Fin_De_Course")
