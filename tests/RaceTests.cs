@@ -58,6 +58,8 @@ public class RaceTests
         Scenar_Course race = Race(20);
         race.nombre_De_Pastille_Dans_Le_Niveau = 1;
         GameObject pastille = Pastille(5);
+        GameObject longue = Pastille(12);
+        longue.tag = "rond_Avant_Long";
         Assert.Equal(new[] { "14.1 s" }, Play.Sent("obj_Intro_Qualif", "New_Text").ToArray());
 
         Play.Click(0, 0);
@@ -70,6 +72,12 @@ public class RaceTests
         Assert.Single(Play.Sent("Coureur", "AddSpeed"));
         Assert.True(race.Pourcentage_Vitesse_Max_Avant_Saut > 0);
         Assert.True(race.Cercle_Speed > 5);
+        Play.RunUntil(() => race.Cercle_En_Cours == longue);
+        Input.SetMouseButton(0, true);
+        Play.Run(0.12f);
+        Input.SetMouseButton(0, false);
+        Engine.Frame(0.02f);
+        Assert.Equal("20%", Play.Sent("obj_Precision", "New_Text").Last());
 
         Play.RunUntil(() => race.Distance_Entre_Player_Et_Planche < 0);
         Assert.False(PlayerPrefs.HasKey("Resultat"));
