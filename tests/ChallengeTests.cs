@@ -113,10 +113,7 @@ public class ChallengeTests
         longue.tag = "rond_Avant_Long";
         Play.Click(0, 0);
         Play.RunUntil(() => game.Cercle_En_Cours == longue);
-        Input.SetMouseButton(0, true);
-        Play.Run(0.12f);
-        Input.SetMouseButton(0, false);
-        Engine.Frame(0.02f);
+        Play.Hold(0.12f);
         Assert.Equal("rond_Valide_Long", longue.tag);
         Assert.Equal("20%", Play.Sent("obj_Precision", "New_Text").Last());
     }

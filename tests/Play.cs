@@ -51,6 +51,15 @@ static class Play
         Engine.Frame(0.02f);
     }
 
+    // Presses, keeps the button down for the given time, then lets go.
+    public static void Hold(float seconds)
+    {
+        Input.SetMouseButton(0, true);
+        Run(seconds);
+        Input.SetMouseButton(0, false);
+        Engine.Frame(0.02f);
+    }
+
     // The arguments of the display messages sent to an object that has no receiver for them.
     public static List<string> Sent(string objectName, string message)
     {

@@ -24,7 +24,7 @@ public class RaceTests
         return race;
     }
 
-    static GameObject Pastille(float x)
+    internal static GameObject Pastille(float x)
     {
         GameObject pastille = new GameObject("Pastille");
         pastille.AddComponent<Pastille>();
@@ -73,10 +73,7 @@ public class RaceTests
         Assert.True(race.Pourcentage_Vitesse_Max_Avant_Saut > 0);
         Assert.True(race.Cercle_Speed > 5);
         Play.RunUntil(() => race.Cercle_En_Cours == longue);
-        Input.SetMouseButton(0, true);
-        Play.Run(0.12f);
-        Input.SetMouseButton(0, false);
-        Engine.Frame(0.02f);
+        Play.Hold(0.12f);
         Assert.Equal("20%", Play.Sent("obj_Precision", "New_Text").Last());
 
         Play.RunUntil(() => race.Distance_Entre_Player_Et_Planche < 0);

@@ -49,8 +49,7 @@ public class SwimmingTests
         Assert.Equal("Oui", PlayerPrefs.GetString("Qualif_Niveau_En_Cours"));
     }
 
-    [Fact]
-    public void The_earlier_swim_turns_each_swimmer_at_the_wall()
+    static Scenar_Natation_old EarlierSwim()
     {
         Scenar_Natation_old swim = Play.Wire(new GameObject("Scenar_Natation_old").AddComponent<Scenar_Natation_old>());
         swim.gameObject.AddComponent<AudioSource>();
@@ -58,6 +57,13 @@ public class SwimmingTests
         swim.Move_Speed = 1;
         foreach (GameObject swimmer in new[] { swim.Coureur, swim.Runner_Concurrent_01, swim.Runner_Concurrent_02 })
             swimmer.transform.position = new Vector3(-3, 0, 0);
+        return swim;
+    }
+
+    [Fact]
+    public void The_earlier_swim_turns_each_swimmer_at_the_wall()
+    {
+        Scenar_Natation_old swim = EarlierSwim();
 
         Play.Run(1.3f);
         Assert.True(swim.Move);
@@ -71,16 +77,9 @@ public class SwimmingTests
 
         // Alone in the pool: the swimmer still turns, and a pastille counts once however often it is tapped.
         Engine.Reset();
-        swim = Play.Wire(new GameObject("Scenar_Natation_old").AddComponent<Scenar_Natation_old>());
-        swim.gameObject.AddComponent<AudioSource>();
-        swim.Cercle_En_Cours = swim.Runner_Concurrent_01 = swim.Runner_Concurrent_02 = null;
-        swim.Move_Speed = 1;
-        swim.Coureur.transform.position = new Vector3(-3, 0, 0);
-        GameObject pastille = new GameObject("Pastille");
-        pastille.AddComponent<Pastille>();
-        pastille.tag = "rond_Avant";
-        pastille.transform.position = new Vector3(10, 0, 0);
-        pastille.transform.parent = swim.Cercle_01.transform;
+        swim = EarlierSwim();
+        swim.Runner_Concurrent_01 = swim.Runner_Concurrent_02 = null;
+        RaceTests.Pastille(10).transform.parent = swim.Cercle_01.transform;
         Play.RunUntil(() => swim.Cercle_En_Cours != null);
         Play.Click(0, 0);
         Play.Click(0, 0);
