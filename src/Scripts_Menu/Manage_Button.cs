@@ -35,7 +35,7 @@ public class Manage_Button : MonoBehaviour
         if (!Attendre_Avant_Activation)
         {
             timer += Time.deltaTime;
-            if (!(timer <= (float) temps_Avant_Activation))
+            if (!(timer <= temps_Avant_Activation))
             {
                 Attendre_Avant_Activation = true;
                 timer = 0;
@@ -44,7 +44,7 @@ public class Manage_Button : MonoBehaviour
         if (!Attendre_Init_Facebook)
         {
             b_Attendre_Facebook += Time.deltaTime;
-            if (!(b_Attendre_Facebook <= (float) 5))
+            if (!(b_Attendre_Facebook <= 5))
             {
                 Attendre_Init_Facebook = true;
                 b_Attendre_Facebook = 0;
@@ -70,7 +70,7 @@ public class Manage_Button : MonoBehaviour
         if (Attendre_Avant_Activation)
         {
             GameObject nameTheObj = GameObject.Find("Music_Zen");
-            nameTheObj.SendMessage("FadeOut",(object) fade);
+            nameTheObj.SendMessage("FadeOut", fade);
         }
     }
     public void Music_FadeIn(float fade)
@@ -78,7 +78,7 @@ public class Manage_Button : MonoBehaviour
         if (Attendre_Avant_Activation)
         {
             GameObject nameTheObj = GameObject.Find("Music_Zen");
-            nameTheObj.SendMessage("FadeIn",(object) fade);
+            nameTheObj.SendMessage("FadeIn", fade);
         }
     }
     public void Music_Restart(float vol)
@@ -86,18 +86,18 @@ public class Manage_Button : MonoBehaviour
         if (Attendre_Avant_Activation)
         {
             GameObject nameTheObj = GameObject.Find("Music_Zen");
-            nameTheObj.SendMessage("Restart_Audio",(object) vol);
+            nameTheObj.SendMessage("Restart_Audio", vol);
         }
     }
     public void Load_Menu_Choix_Perso()
     {
         if (Attendre_Avant_Activation)
         {
-            GameObject instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Choix_Persos", typeof(GameObject)));
+            GameObject instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Choix_Persos", typeof(GameObject)));
             instance = GameObject.Find("MP(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "MP(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "MP(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -107,20 +107,16 @@ public class Manage_Button : MonoBehaviour
         {
             if (bouton_new)
             {
-                int num = 100;
                 Vector3 localPosition = bouton_new.transform.localPosition;
-                float num2 = num;
-                Vector3 vector2 = localPosition;
-                vector2.y = num2;
-                localPosition = vector2;
+                localPosition.y = 100;
                 bouton_new.transform.localPosition = localPosition;
                 PlayerPrefs.SetInt("MiniGameCoach", 1);
             }
-            GameObject instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Guide_Coach_1", typeof(GameObject)));
+            GameObject instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Guide_Coach_1", typeof(GameObject)));
             instance = GameObject.Find("MP(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "MP(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "MP(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -149,12 +145,12 @@ public class Manage_Button : MonoBehaviour
             GameObject instance = GameObject.Find("Hub_Fin_De_Partie(Clone)");
             if (instance == null)
             {
-                instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/MP", typeof(GameObject)));
+                instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/MP", typeof(GameObject)));
             }
             instance = GameObject.Find("Guide_Coach_1(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Guide_Coach_1(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "Guide_Coach_1(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -167,7 +163,7 @@ public class Manage_Button : MonoBehaviour
             GameObject instance = GameObject.Find("Guide_Coach_1_InGame(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Guide_Coach_1_InGame(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "Guide_Coach_1_InGame(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -175,11 +171,11 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation)
         {
-            GameObject instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/MP", typeof(GameObject)));
+            GameObject instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/MP", typeof(GameObject)));
             instance = GameObject.Find("Choix_Persos(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Choix_Persos(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "Choix_Persos(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -187,11 +183,11 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation)
         {
-            GameObject instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Choix_Epreuve", typeof(GameObject)));
+            GameObject instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Choix_Epreuve", typeof(GameObject)));
             instance = GameObject.Find("Choix_Persos(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Choix_Persos(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "Choix_Persos(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -199,11 +195,11 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation)
         {
-            GameObject instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Choix_Persos", typeof(GameObject)));
+            GameObject instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Choix_Persos", typeof(GameObject)));
             instance = GameObject.Find("Choix_Epreuve(Clone)");
             Destroy(instance);
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Choix_Epreuve(Clone)");
+            instance.SendMessage("Enlever_Objet_De_La_Scene", "Choix_Epreuve(Clone)");
             Resources.UnloadUnusedAssets();
         }
     }
@@ -211,9 +207,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Qualif_Course_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Qualif_Saut");
-            PlayerPrefs.SetString("Qualif_Saut_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 6.1f);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Saut");
+            PlayerPrefs.SetString("Qualif_Saut_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 6.1f);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -224,9 +220,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Qualif_Saut_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Demi_Saut");
-            PlayerPrefs.SetString("Demi_Saut_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 7.1f);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Demi_Saut");
+            PlayerPrefs.SetString("Demi_Saut_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 7.1f);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -237,9 +233,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Demi_Saut_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Finale_Saut");
-            PlayerPrefs.SetString("Finale_Saut_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 8.4f);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Finale_Saut");
+            PlayerPrefs.SetString("Finale_Saut_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 8.4f);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -251,29 +247,29 @@ public class Manage_Button : MonoBehaviour
         GameObject instance;
         if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Qualif_Saut")
         {
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Saut_En_Longueur", typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Saut_En_Longueur", typeof(GameObject)));
         }
         if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Demi_Saut")
         {
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Saut_En_Longueur_Demi", typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Saut_En_Longueur_Demi", typeof(GameObject)));
         }
         if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Saut")
         {
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Saut_En_Longueur_Finale", typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Saut_En_Longueur_Finale", typeof(GameObject)));
         }
         instance = GameObject.Find("Choix_Epreuve(Clone)");
         Destroy(instance);
         instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-        instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Choix_Epreuve(Clone)");
+        instance.SendMessage("Enlever_Objet_De_La_Scene", "Choix_Epreuve(Clone)");
         Resources.UnloadUnusedAssets();
     }
     public System.Collections.IEnumerator Load_Epreuve_Course_Qualif()
     {
         if (Attendre_Avant_Activation)
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Qualif_Course");
-            PlayerPrefs.SetString("Qualif_Course_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 14.1f);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Course");
+            PlayerPrefs.SetString("Qualif_Course_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 14.1f);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -284,9 +280,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Qualif_Course_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Demi_Course");
-            PlayerPrefs.SetString("Demi_Course_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 12.3f);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Demi_Course");
+            PlayerPrefs.SetString("Demi_Course_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 12.3f);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -297,9 +293,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Demi_Course_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Finale_Course");
-            PlayerPrefs.SetString("Finale_Course_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 10.3f);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Finale_Course");
+            PlayerPrefs.SetString("Finale_Course_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 10.3f);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -311,38 +307,38 @@ public class Manage_Button : MonoBehaviour
         GameObject instance;
         if (!PlayerPrefs.HasKey("Tuto_Premiere_Fois"))
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Tuto");
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Tuto", typeof(GameObject)));
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Tuto");
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Tuto", typeof(GameObject)));
         }
         else
         {
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Qualif_Course")
             {
-                instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Course", typeof(GameObject)));
+                instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Course", typeof(GameObject)));
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Demi_Course")
             {
-                instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Course_Demi", typeof(GameObject)));
+                instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Course_Demi", typeof(GameObject)));
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Course")
             {
-                instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Course_Finale", typeof(GameObject)));
+                instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Course_Finale", typeof(GameObject)));
             }
         }
-        PlayerPrefs.SetString("Qualif_Course_Joue_Une_Fois",(string) "Oui");
+        PlayerPrefs.SetString("Qualif_Course_Joue_Une_Fois", "Oui");
         instance = GameObject.Find("Choix_Epreuve(Clone)");
         Destroy(instance);
         instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-        instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Choix_Epreuve(Clone)");
+        instance.SendMessage("Enlever_Objet_De_La_Scene", "Choix_Epreuve(Clone)");
         Resources.UnloadUnusedAssets();
     }
     public System.Collections.IEnumerator Load_Epreuve_Natation_Qualif()
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Qualif_Saut_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Qualif_Natation");
-            PlayerPrefs.SetString("Qualif_Natation_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 24);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Natation");
+            PlayerPrefs.SetString("Qualif_Natation_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 24);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -353,9 +349,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Qualif_Natation_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Demi_Natation");
-            PlayerPrefs.SetString("Demi_Natation_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 22);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Demi_Natation");
+            PlayerPrefs.SetString("Demi_Natation_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 22);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -366,9 +362,9 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && PlayerPrefs.GetString("Demi_Natation_Unlock") == "Oui")
         {
-            PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Finale_Natation");
-            PlayerPrefs.SetString("Finale_Natation_Joue_Une_Fois",(string) "Oui");
-            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours",(float) 21);
+            PlayerPrefs.SetString("Epreuve_En_Cours", "Finale_Natation");
+            PlayerPrefs.SetString("Finale_Natation_Joue_Une_Fois", "Oui");
+            PlayerPrefs.SetFloat("Temps_De_Qualif_En_Cours", 21);
             obj_Loading.SendMessage("Start_Moving");
             Attendre_Avant_Activation = false;
             yield return new WaitForSeconds(0.5f);
@@ -380,20 +376,20 @@ public class Manage_Button : MonoBehaviour
         GameObject instance;
         if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Qualif_Natation")
         {
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Natation", typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Natation", typeof(GameObject)));
         }
         if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Demi_Natation")
         {
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Natation_Demi", typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Natation_Demi", typeof(GameObject)));
         }
         if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Natation")
         {
-            instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Sport_Natation_Finale", typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Sport_Natation_Finale", typeof(GameObject)));
         }
         instance = GameObject.Find("Choix_Epreuve(Clone)");
         Destroy(instance);
         instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-        instance.SendMessage("Enlever_Objet_De_La_Scene",(object) "Choix_Epreuve(Clone)");
+        instance.SendMessage("Enlever_Objet_De_La_Scene", "Choix_Epreuve(Clone)");
         Resources.UnloadUnusedAssets();
     }
     public void Hub_Retour_Menu_MP()
@@ -402,7 +398,7 @@ public class Manage_Button : MonoBehaviour
         {
             Music_Restart(0.4f);
             GameObject nameTheObj = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            nameTheObj.SendMessage("ViderLaScene",(object) "MP");
+            nameTheObj.SendMessage("ViderLaScene", "MP");
         }
     }
     public void Hub_Retour_Menu_Choix_Sport()
@@ -411,7 +407,7 @@ public class Manage_Button : MonoBehaviour
         {
             Music_Restart(0.4f);
             GameObject nameTheObj = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            nameTheObj.SendMessage("ViderLaScene",(object) "Choix_Epreuve");
+            nameTheObj.SendMessage("ViderLaScene", "Choix_Epreuve");
         }
     }
     public System.Collections.IEnumerator Hub_Rejouer()
@@ -424,39 +420,39 @@ public class Manage_Button : MonoBehaviour
             GameObject instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Qualif_Saut")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Saut_En_Longueur");
+                instance.SendMessage("ViderLaScene", "Sport_Saut_En_Longueur");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Demi_Saut")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Saut_En_Longueur_Demi");
+                instance.SendMessage("ViderLaScene", "Sport_Saut_En_Longueur_Demi");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Saut")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Saut_En_Longueur_Finale");
+                instance.SendMessage("ViderLaScene", "Sport_Saut_En_Longueur_Finale");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Qualif_Course")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Course");
+                instance.SendMessage("ViderLaScene", "Sport_Course");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Demi_Course")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Course_Demi");
+                instance.SendMessage("ViderLaScene", "Sport_Course_Demi");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Course")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Course_Finale");
+                instance.SendMessage("ViderLaScene", "Sport_Course_Finale");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Qualif_Natation")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Natation");
+                instance.SendMessage("ViderLaScene", "Sport_Natation");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Demi_Natation")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Natation_Demi");
+                instance.SendMessage("ViderLaScene", "Sport_Natation_Demi");
             }
             if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Natation")
             {
-                instance.SendMessage("ViderLaScene",(object) "Sport_Natation_Finale");
+                instance.SendMessage("ViderLaScene", "Sport_Natation_Finale");
             }
         }
     }
@@ -466,7 +462,7 @@ public class Manage_Button : MonoBehaviour
         {
             Music_Restart(0.4f);
             GameObject nameTheObj = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-            nameTheObj.SendMessage("ViderLaScene",(object) "Choix_Epreuve");
+            nameTheObj.SendMessage("ViderLaScene", "Choix_Epreuve");
         }
     }
     public void Hub_Guide_Conseil_Coach()
@@ -474,17 +470,13 @@ public class Manage_Button : MonoBehaviour
         if (Attendre_Avant_Activation)
         {
             GameObject nameTheObj = GameObject.Find("Music_Zen");
-            nameTheObj.SendMessage("CheckSiPlusDeMusicQdOnReviensDansSelectionDefis",(object) 0.4f);
-            GameObject instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Guide_Coach_1", typeof(GameObject)));
+            nameTheObj.SendMessage("CheckSiPlusDeMusicQdOnReviensDansSelectionDefis", 0.4f);
+            GameObject instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Guide_Coach_1", typeof(GameObject)));
             instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
             if (bouton_new)
             {
-                int num = 100;
                 Vector3 localPosition = bouton_new.transform.localPosition;
-                float num2 = num;
-                Vector3 vector2 = localPosition;
-                vector2.y = num2;
-                localPosition = vector2;
+                localPosition.y = 100;
                 bouton_new.transform.localPosition = localPosition;
                 PlayerPrefs.SetInt("MiniGameCoach", 1);
             }
@@ -501,13 +493,13 @@ public class Manage_Button : MonoBehaviour
                 obj_Loading.SendMessage("Start_Moving");
                 Attendre_Avant_Activation = false;
                 yield return new WaitForSeconds(0.5f);
-                PlayerPrefs.SetString("Epreuve_En_Cours",(string) "Qualif_Course");
+                PlayerPrefs.SetString("Epreuve_En_Cours", "Qualif_Course");
                 instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-                instance.SendMessage("ViderLaScene",(object) "Sport_Course");
+                instance.SendMessage("ViderLaScene", "Sport_Course");
             }
             else
             {
-                instance = (GameObject) Instantiate((GameObject) Resources.Load("Structure_Jeu/Elements_Debloque", typeof(GameObject)));
+                instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Elements_Debloque", typeof(GameObject)));
             }
         }
     }
@@ -533,12 +525,8 @@ public class Manage_Button : MonoBehaviour
             {
                 concurrent_02.SendMessage("PauseMode");
             }
-            int num = 0;
             Vector3 localPosition = obj_Groupe_Pause.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = 0;
             obj_Groupe_Pause.transform.localPosition = localPosition;
         }
     }
@@ -564,12 +552,8 @@ public class Manage_Button : MonoBehaviour
             {
                 concurrent_02.SendMessage("PauseMode");
             }
-            int num = 100;
             Vector3 localPosition = obj_Groupe_Pause.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = 100;
             obj_Groupe_Pause.transform.localPosition = localPosition;
         }
     }
@@ -625,15 +609,11 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && Attendre_Init_Facebook)
         {
-            obj_Texte_Defilant.SendMessage("New_Text",(object) "... Attendre ...");
+            obj_Texte_Defilant.SendMessage("New_Text", "... Attendre ...");
             obj_Facebook.SendMessage("CallFBInit");
             Attendre_Init_Facebook = false;
-            int num = 100;
             Vector3 localPosition = obj_G_Log.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = 100;
             obj_G_Log.transform.localPosition = localPosition;
         }
     }
@@ -643,26 +623,22 @@ public class Manage_Button : MonoBehaviour
         {
             obj_Facebook.SendMessage("CallFBLogout");
             Attendre_Init_Facebook = false;
-            int num = 100;
             Vector3 localPosition = obj_G_Log.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = 100;
             obj_G_Log.transform.localPosition = localPosition;
         }
     }
     public void Deconnexion()
     {
-        obj_Texte_Defilant.SendMessage("New_Text",(object) "Vous êtes déconnecté de Facebook.");
+        obj_Texte_Defilant.SendMessage("New_Text", "Vous êtes déconnecté de Facebook.");
     }
     public void Connexion()
     {
-        obj_Texte_Defilant.SendMessage("New_Text",(object) "Bravo! Vous êtes connecté à Facebook.");
+        obj_Texte_Defilant.SendMessage("New_Text", "Bravo! Vous êtes connecté à Facebook.");
     }
     public void Probleme_Connexion()
     {
-        obj_Texte_Defilant.SendMessage("New_Text",(object) "Oups! Un problème de connection est survenu.");
+        obj_Texte_Defilant.SendMessage("New_Text", "Oups! Un problème de connection est survenu.");
     }
     public void Facebook_Com()
     {
@@ -675,12 +651,8 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation && Attendre_Init_Facebook)
         {
-            int num = 0;
             Vector3 localPosition = obj_Menu_Parametre.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = 0;
             obj_Menu_Parametre.transform.localPosition = localPosition;
             obj_Facebook.SendMessage("CallFBInit2");
             Attendre_Init_Facebook = false;
@@ -690,67 +662,43 @@ public class Manage_Button : MonoBehaviour
     {
         if (Attendre_Avant_Activation)
         {
-            int num = 0;
             Vector3 localPosition = obj_Menu_Parametre.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = 0;
             obj_Menu_Parametre.transform.localPosition = localPosition;
         }
     }
     public void Quit_Facebook_Menu_Parametre()
     {
-        int num = -17;
         Vector3 localPosition = obj_Menu_Parametre.transform.localPosition;
-        int num2 = 0;
         Vector3 vector2 = obj_G_Log.transform.localPosition;
-        float num3 = num2;
-        float num4 = num;
-        Vector3 vector3 = localPosition;
-        vector3.y = num4;
-        Vector3 vector4 = vector2;
-        vector4.y = num3;
-        localPosition = vector3;
-        vector2 = vector4;
+        localPosition.y = -17;
+        vector2.y = 0;
         obj_Menu_Parametre.transform.localPosition = localPosition;
         obj_G_Log.transform.localPosition = vector2;
-        obj_Texte_Defilant.SendMessage("New_Text",(object) "Souhaitez-vous être connecté à Facebook ?");
+        obj_Texte_Defilant.SendMessage("New_Text", "Souhaitez-vous être connecté à Facebook ?");
     }
     public void Facebook_Partage_Reussi()
     {
-        obj_Texte_Defilant.SendMessage("New_Text",(object) "Bravo! Vous avez partagé votre score sur Facebook.");
-        int num = 0;
+        obj_Texte_Defilant.SendMessage("New_Text", "Bravo! Vous avez partagé votre score sur Facebook.");
         Vector3 localPosition = obj_Menu_Parametre.transform.localPosition;
-        float num2 = num;
-        Vector3 vector2 = localPosition;
-        vector2.y = num2;
-        localPosition = vector2;
+        localPosition.y = 0;
         obj_Menu_Parametre.transform.localPosition = localPosition;
     }
     public void Facebook_Partage_Echec()
     {
-        obj_Texte_Defilant.SendMessage("New_Text",(object) "Oups! Un problème de connection est survenu.");
-        int num = 0;
+        obj_Texte_Defilant.SendMessage("New_Text", "Oups! Un problème de connection est survenu.");
         Vector3 localPosition = obj_Menu_Parametre.transform.localPosition;
-        float num2 = num;
-        Vector3 vector2 = localPosition;
-        vector2.y = num2;
-        localPosition = vector2;
+        localPosition.y = 0;
         obj_Menu_Parametre.transform.localPosition = localPosition;
     }
     public void Quit_Facebook_Depuis_Partage()
     {
         if (Attendre_Avant_Activation)
         {
-            int num = -17;
             Vector3 localPosition = obj_Menu_Parametre.transform.localPosition;
-            float num2 = num;
-            Vector3 vector2 = localPosition;
-            vector2.y = num2;
-            localPosition = vector2;
+            localPosition.y = -17;
             obj_Menu_Parametre.transform.localPosition = localPosition;
-            obj_Texte_Defilant.SendMessage("New_Text",(object) "Veuillez patienter");
+            obj_Texte_Defilant.SendMessage("New_Text", "Veuillez patienter");
         }
     }
     public void Defi_01()
@@ -764,7 +712,7 @@ public class Manage_Button : MonoBehaviour
             PlayerPrefs.SetInt("Mini_Epreuve_En_Cours", 0);
         }
         if (Attendre_Avant_Activation)
-            PlayerPrefs.SetInt("Mini_Epreuve_En_Cours",(int) (PlayerPrefs.GetInt("Mini_Epreuve_En_Cours") + 1));
+            PlayerPrefs.SetInt("Mini_Epreuve_En_Cours",PlayerPrefs.GetInt("Mini_Epreuve_En_Cours") + 1);
         Charger_Defi(PlayerPrefs.GetInt("Mini_Epreuve_En_Cours"));
     }
     public void Charger_Defi(int numeroDuDefi)
@@ -783,7 +731,7 @@ public class Manage_Button : MonoBehaviour
                 instance = GameObject.Find("Resultat_Epreuve_Saut(Clone)");
             }
             instance.SendMessage("Back");
-            instance = (GameObject) Instantiate((GameObject) Resources.Load((string) ("Structure_Jeu/Defis/Mini_Game_" + numeroDuDefi), typeof(GameObject)));
+            instance = (GameObject) Instantiate(Resources.Load("Structure_Jeu/Defis/Mini_Game_" + numeroDuDefi, typeof(GameObject)));
         }
     }
     public void Hub_FinDuDefi()
@@ -791,20 +739,20 @@ public class Manage_Button : MonoBehaviour
         if (Attendre_Avant_Activation)
         {
             GameObject nameTheObj = GameObject.Find("Music_Zen");
-            nameTheObj.SendMessage("CheckSiPlusDeMusicQdOnReviensDansSelectionDefis",(object) 0.4f);
+            nameTheObj.SendMessage("CheckSiPlusDeMusicQdOnReviensDansSelectionDefis", 0.4f);
             GameObject instance = GameObject.Find("Guide_Coach_1(Clone)");
             if (instance != null)
             {
                 instance = GameObject.Find("Hub_Defi_Termine(Clone)");
                 Destroy(instance);
-                instance = GameObject.Find((string) ("Mini_Game_" + PlayerPrefs.GetInt("Mini_Epreuve_En_Cours") + "(Clone)"));
+                instance = GameObject.Find("Mini_Game_" + PlayerPrefs.GetInt("Mini_Epreuve_En_Cours") + "(Clone)");
                 Destroy(instance);
                 Resources.UnloadUnusedAssets();
             }
             else
             {
                 instance = GameObject.Find("Gestion_Des_Elements_Dans_La_Scene");
-                instance.SendMessage("ViderLaScene",(object) "Choix_Epreuve");
+                instance.SendMessage("ViderLaScene", "Choix_Epreuve");
             }
             instance = GameObject.Find("Regle");
             if (instance != null)
@@ -829,10 +777,10 @@ public class Manage_Button : MonoBehaviour
     }
     public void MiniGame4Chocolat()
     {
-        sceneManager.SendMessage("Mini_4_Chocolat_Pomme_Selectionne",(object) "Chocolat");
+        sceneManager.SendMessage("Mini_4_Chocolat_Pomme_Selectionne", "Chocolat");
     }
     public void MiniGame4Pomme()
     {
-        sceneManager.SendMessage("Mini_4_Chocolat_Pomme_Selectionne",(object) "Pomme");
+        sceneManager.SendMessage("Mini_4_Chocolat_Pomme_Selectionne", "Pomme");
     }
 }
