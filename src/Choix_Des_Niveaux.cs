@@ -170,7 +170,4 @@ public class Choix_Des_Niveaux : MonoBehaviour
 	public void Update()
 	{
 	}
-	public void Main()
-	{
-	}
 }

@@ -12,7 +12,4 @@ public class Confetti : MonoBehaviour
 	public void Update()
 	{
 	}
-	public void Main()
-	{
-	}
 }

@@ -120,7 +120,4 @@ public class Defi_Termine : MonoBehaviour
 			}
 		}
 	}
-	public void Main()
-	{
-	}
 }

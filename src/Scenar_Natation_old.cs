@@ -1,10 +1,7 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Scenar_Natation_old : MonoBehaviour
@@ -282,9 +279,5 @@ public class Scenar_Natation_old : MonoBehaviour
                 }
             }
         }
-    }
-
-    public void Main()
-    {
     }
 }

@@ -1,8 +1,5 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class animDiscours : MonoBehaviour
@@ -42,9 +39,5 @@ public class animDiscours : MonoBehaviour
                 }
             }
         }
-    }
-
-    public void Main()
-    {
     }
 }

@@ -1,10 +1,7 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class boutonNew : MonoBehaviour
@@ -16,19 +13,14 @@ public class boutonNew : MonoBehaviour
         {
             if (!PlayerPrefs.HasKey("MiniGameCoach"))
             {
-                int visibleY = 0;
                 Vector3 newPosition = base.transform.localPosition;
-                newPosition.y = (float)visibleY;
+                newPosition.y = 0;
                 base.transform.localPosition = newPosition;
             }
         }
     }
 
     public virtual void Update()
-    {
-    }
-
-    public void Main()
     {
     }
 }

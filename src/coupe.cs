@@ -1,8 +1,5 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class coupe : MonoBehaviour
@@ -11,17 +8,13 @@ public class coupe : MonoBehaviour
 
     public virtual void Start()
     {
-        if (!String.IsNullOrEmpty(PlayerPrefs.GetString(RuntimeServices.op_Addition(this.nom, "_Unlock"))) && PlayerPrefs.GetString(RuntimeServices.op_Addition(this.nom, "_Unlock")) != "False")
+        if (!String.IsNullOrEmpty(PlayerPrefs.GetString(this.nom + "_Unlock")) && PlayerPrefs.GetString(this.nom + "_Unlock") != "False")
         {
             renderer.enabled = true;
         }
     }
 
     public virtual void Update()
-    {
-    }
-
-    public void Main()
     {
     }
 }

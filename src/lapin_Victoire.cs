@@ -1,10 +1,7 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class lapin_Victoire : MonoBehaviour
@@ -31,10 +28,6 @@ public class lapin_Victoire : MonoBehaviour
     }
 
     public virtual void Update()
-    {
-    }
-
-    public void Main()
     {
     }
 }

@@ -1,10 +1,7 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class move_Barre_des_MenuX : MonoBehaviour
@@ -104,9 +101,5 @@ public class move_Barre_des_MenuX : MonoBehaviour
                 this.Acc += 2.5f;
             }
         }
-    }
-
-    public void Main()
-    {
     }
 }

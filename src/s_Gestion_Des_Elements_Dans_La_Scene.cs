@@ -1,8 +1,5 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class s_Gestion_Des_Elements_Dans_La_Scene : MonoBehaviour
@@ -32,7 +29,7 @@ public class s_Gestion_Des_Elements_Dans_La_Scene : MonoBehaviour
     {
         for (int i = 0; i < this.arr_QuiSeTrouveDansEcran.Length; i++)
         {
-            if (RuntimeServices.EqualityOperator(nom, this.arr_QuiSeTrouveDansEcran[i][0]))
+            if (nom == (string)this.arr_QuiSeTrouveDansEcran[i][0])
             {
                 this.arr_QuiSeTrouveDansEcran[i][1] = 1;
             }
@@ -43,7 +40,7 @@ public class s_Gestion_Des_Elements_Dans_La_Scene : MonoBehaviour
     {
         for (int i = 0; i < this.arr_QuiSeTrouveDansEcran.Length; i++)
         {
-            if (RuntimeServices.EqualityOperator(nom, this.arr_QuiSeTrouveDansEcran[i][0]))
+            if (nom == (string)this.arr_QuiSeTrouveDansEcran[i][0])
             {
                 this.arr_QuiSeTrouveDansEcran[i][1] = 0;
             }
@@ -55,18 +52,13 @@ public class s_Gestion_Des_Elements_Dans_La_Scene : MonoBehaviour
         GameObject gameObject;
         for (int i = 0; i < this.arr_QuiSeTrouveDansEcran.Length; i++)
         {
-            if (RuntimeServices.EqualityOperator(this.arr_QuiSeTrouveDansEcran[i][1], 1))
+            if ((int)this.arr_QuiSeTrouveDansEcran[i][1] == 1)
             {
-                object obj = this.arr_QuiSeTrouveDansEcran[i][0];
-                if (!(obj is string))
-                {
-                    obj = RuntimeServices.Coerce(obj, typeof(string));
-                }
-                gameObject = GameObject.Find((string)obj);
+                gameObject = GameObject.Find((string)this.arr_QuiSeTrouveDansEcran[i][0]);
                 UnityEngine.Object.Destroy(gameObject);
             }
         }
-        gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(RuntimeServices.op_Addition("Structure_Jeu/", name), typeof(GameObject)));
+        gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Structure_Jeu/" + name, typeof(GameObject)));
         Resources.UnloadUnusedAssets();
     }
 
@@ -76,9 +68,5 @@ public class s_Gestion_Des_Elements_Dans_La_Scene : MonoBehaviour
         {
             this.ViderLaScene("MP");
         }
-    }
-
-    public void Main()
-    {
     }
 }

@@ -1,10 +1,7 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class s_Prevenir_De_Son_Existence : MonoBehaviour
@@ -47,10 +44,6 @@ public class s_Prevenir_De_Son_Existence : MonoBehaviour
     }
 
     public virtual void Update()
-    {
-    }
-
-    public void Main()
     {
     }
 }

@@ -1,8 +1,5 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class tampon : MonoBehaviour
@@ -20,8 +17,7 @@ public class tampon : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (renderer.enabled == flag)
+        if (renderer.enabled)
         {
             if (this.oneTime)
             {
@@ -29,9 +25,5 @@ public class tampon : MonoBehaviour
                 this.oneTime = false;
             }
         }
-    }
-
-    public void Main()
-    {
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -71,7 +70,7 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 			obj_Record.animation.Play();
 			PlayerPrefs.SetFloat("Best_Score_Saut_En_Longueur", Temp_Compare);
 		}
-		obj_Longueur_De_Qualif.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Temps_De_Qualif_En_Cours").ToString(), "m"));
+		obj_Longueur_De_Qualif.SendMessage("New_Text", PlayerPrefs.GetFloat("Temps_De_Qualif_En_Cours").ToString() + "m");
 		if (!(Temp_Compare < PlayerPrefs.GetFloat("Temps_De_Qualif_En_Cours")))
 		{
 			if (PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Saut")
@@ -86,7 +85,7 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 			audio.clip = a_Victoire;
 			audio.Play();
 			check_Fin_Du_Son = true;
-			PlayerPrefs.SetString(RuntimeServices.op_Addition(PlayerPrefs.GetString("Epreuve_En_Cours"), "_Unlock"), "Oui");
+			PlayerPrefs.SetString(PlayerPrefs.GetString("Epreuve_En_Cours") + "_Unlock", "Oui");
 		}
 		else
 		{
@@ -119,35 +118,35 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 		Gestion_Obj_DistanceSuat(Temp_Compare);
 		Gestion_Obj_DistanceSuat2(Temp_Compare);
 		Gestion_Obj_DistanceSuat3(Temp_Compare);
-		obj_01.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_0").ToString(), "m"));
-		obj_02.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_1").ToString(), "%"));
+		obj_01.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_0").ToString() + "m");
+		obj_02.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_1").ToString() + "%");
 		if (PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_2") == 0)
 		{
 			obj_03.SendMessage("New_Text", "Mordu");
 		}
 		else
 		{
-			obj_03.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_2").ToString(), "m"));
+			obj_03.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_2").ToString() + "m");
 		}
-		obj_04.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_3").ToString(), "m"));
-		obj_05.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_4").ToString(), "%"));
+		obj_04.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_3").ToString() + "m");
+		obj_05.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_4").ToString() + "%");
 		if (PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_5") == 0)
 		{
 			obj_06.SendMessage("New_Text", "Mordu");
 		}
 		else
 		{
-			obj_06.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_5").ToString(), "m"));
+			obj_06.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_5").ToString() + "m");
 		}
-		obj_07.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_6").ToString(), "m"));
-		obj_08.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_7").ToString(), "%"));
+		obj_07.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_6").ToString() + "m");
+		obj_08.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_7").ToString() + "%");
 		if (PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8") == 0)
 		{
 			obj_09.SendMessage("New_Text", "Mordu");
 		}
 		else
 		{
-			obj_09.SendMessage("New_Text", RuntimeServices.op_Addition(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8").ToString(), "m"));
+			obj_09.SendMessage("New_Text", PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8").ToString() + "m");
 		}
 	}
 
@@ -294,9 +293,5 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 9);
 		}
-	}
-
-	public void Main()
-	{
 	}
 }

@@ -19,8 +19,4 @@ public class Lapin_Piste : MonoBehaviour
 			renderer.enabled = false;
 		}
 	}
-
-	public void Main()
-	{
-	}
 }
