@@ -129,7 +129,7 @@ public class move_Barre_des_MenuY : MonoBehaviour
         }
         if (this.Y)
         {
-            float newY = Mathf.MoveTowards(base.transform.localPosition.y, this.temp_posInit, (this.speed + 1 * this.Acc) * Time.deltaTime);
+            float newY = Mathf.MoveTowards(base.transform.localPosition.y, this.temp_posInit, (this.speed + this.Acc) * Time.deltaTime);
             Vector3 localPosition = base.transform.localPosition;
             localPosition.y = newY;
             base.transform.localPosition = localPosition;
@@ -141,7 +141,7 @@ public class move_Barre_des_MenuY : MonoBehaviour
         }
         else
         {
-            float newX = Mathf.MoveTowards(base.transform.localPosition.x, this.temp_posInit, (this.speed + 1 * this.Acc) * Time.deltaTime);
+            float newX = Mathf.MoveTowards(base.transform.localPosition.x, this.temp_posInit, (this.speed + this.Acc) * Time.deltaTime);
             Vector3 localPosition = base.transform.localPosition;
             localPosition.x = newX;
             base.transform.localPosition = localPosition;

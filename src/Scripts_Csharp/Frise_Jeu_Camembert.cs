@@ -22,10 +22,6 @@ public class Frise_Jeu_Camembert : MonoBehaviour
 
     public float Bonne_Reponse = 50f;
 
-    public Frise_Jeu_Camembert()
-    {
-    }
-
     public void Update()
     {
     }

@@ -1,5 +1,4 @@
 using System;
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -13,10 +12,6 @@ public class Frise_LoseOrWinScore : MonoBehaviour
     public GameObject obj_Affiche_Avis;
 
     public bool b_Avis;
-
-    public Frise_LoseOrWinScore()
-    {
-    }
 
     public IEnumerator Start()
     {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using System;
 
 [Serializable]
 public class Frise_Manage_Multi_Reponse : MonoBehaviour
@@ -134,8 +133,8 @@ public class Frise_Manage_Multi_Reponse : MonoBehaviour
         }
         else
         {
-            GameObject Gestionnaire_Quiz2 = GameObject.Find("Gestionnaire_Quiz");
-            Gestionnaire_Quiz2.SendMessage("AfficherMauvaiseReponse");
+            GameObject Gestionnaire_Quiz = GameObject.Find("Gestionnaire_Quiz");
+            Gestionnaire_Quiz.SendMessage("AfficherMauvaiseReponse");
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using System;
 using System.Collections;
-using System;
 
 [Serializable]
 public class Frise_Manager_Boutons : MonoBehaviour
@@ -95,7 +93,7 @@ public class Frise_Manager_Boutons : MonoBehaviour
 
     public  void Quitter_Oui_Non()
     {
-        GameObject Quit_Yes_No = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Quit_Yes_No", typeof(GameObject)));
+        Instantiate(Resources.Load("Quit_Yes_No", typeof(GameObject)));
     }
 
     public  void Quitter_Non()
@@ -123,7 +121,7 @@ public class Frise_Manager_Boutons : MonoBehaviour
 
     public  void Rep_En_Savoir_plus()
     {
-        GameObject Rep_En_Savoir_Plus = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Rep_En_Savoir_Plus", typeof(GameObject)));
+        Instantiate(Resources.Load("Rep_En_Savoir_Plus", typeof(GameObject)));
     }
 
     public IEnumerator Exit_Rep_En_Savoir_plus()
@@ -142,24 +140,24 @@ public class Frise_Manager_Boutons : MonoBehaviour
 
     public  void Frise_Depuis_Resultat()
     {
-        GameObject Frise = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Frise", typeof(GameObject)));
+        Instantiate(Resources.Load("Frise", typeof(GameObject)));
     }
 
     public  void Nouvelle_Serie_Depuis_Resultat()
     {
-        GameObject Gestionnaire_Quiz;
+        GameObject Resultat;
         if (GameObject.Find("Resultat_Un_Quatre(Clone)") != null)
         {
-            Gestionnaire_Quiz = GameObject.Find("Resultat_Un_Quatre(Clone)");
+            Resultat = GameObject.Find("Resultat_Un_Quatre(Clone)");
         }
         else
         {
-            Gestionnaire_Quiz = GameObject.Find("Resultat_Cinq(Clone)");
+            Resultat = GameObject.Find("Resultat_Cinq(Clone)");
         }
-        Gestionnaire_Quiz.transform.localPosition = new Vector3(Gestionnaire_Quiz.transform.localPosition.x, Gestionnaire_Quiz.transform.localPosition.y, Gestionnaire_Quiz.transform.localPosition.z + 3f);
+        Resultat.transform.localPosition = new Vector3(Resultat.transform.localPosition.x, Resultat.transform.localPosition.y, Resultat.transform.localPosition.z + 3f);
         obj_Gestionnaire_Quiz = GameObject.Find("Gestionnaire_Quiz");
         obj_Gestionnaire_Quiz.SendMessage("InitQuiz");
-        Destroy(Gestionnaire_Quiz);
+        Destroy(Resultat);
     }
 
     public  void Plus_Infos_MP()
@@ -174,7 +172,7 @@ public class Frise_Manager_Boutons : MonoBehaviour
 
     public  void b_histoireDuDroitDesFemmes()
     {
-        GameObject Frise = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Frise", typeof(GameObject)));
+        Instantiate(Resources.Load("Frise", typeof(GameObject)));
     }
 
     public  void Exit_b_histoireDuDroitDesFemmes()

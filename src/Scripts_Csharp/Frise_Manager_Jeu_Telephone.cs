@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using System;
 
 [Serializable]
 public class Frise_Manager_Jeu_Telephone : MonoBehaviour
@@ -96,8 +95,8 @@ public class Frise_Manager_Jeu_Telephone : MonoBehaviour
         }
         else
         {
-            GameObject Gestionnaire_Quiz2 = GameObject.Find("Gestionnaire_Quiz");
-            Gestionnaire_Quiz2.SendMessage("AfficherMauvaiseReponse");
+            GameObject Gestionnaire_Quiz = GameObject.Find("Gestionnaire_Quiz");
+            Gestionnaire_Quiz.SendMessage("AfficherMauvaiseReponse");
         }
     }
 }

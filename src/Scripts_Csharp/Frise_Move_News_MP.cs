@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using System;
 using System.Collections;
-using System;
 
 [Serializable]
 public class Frise_Move_News_MP : MonoBehaviour
