@@ -1,11 +1,13 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
+public class Frise_Zero_Un_Frise : MonoBehaviour
 {
 	public int ValeurMax_touchDeltaPosition = 40;
 	public float Derniere_Vitesse_Roue;
 	public float SpeedVignette = 10;
-	public UnityEngine.GameObject obj;
-	public UnityEngine.GameObject roue;
+	public GameObject obj;
+	public GameObject roue;
 	public float Degre_Roue;
 	public int Compteur;
 	public int Millier;
@@ -14,13 +16,13 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	public int Unite;
 	public float Valeur_Min;
 	public float Valeur_Max;
-	public UnityEngine.GameObject Roue_01;
-	public UnityEngine.GameObject Roue_02;
-	public UnityEngine.GameObject Roue_03;
-	public UnityEngine.GameObject Roue_04;
-	public UnityEngine.GameObject Roue_05;
-	public UnityEngine.GameObject Roue_06;
-	public UnityEngine.GameObject Roue_07;
+	public GameObject Roue_01;
+	public GameObject Roue_02;
+	public GameObject Roue_03;
+	public GameObject Roue_04;
+	public GameObject Roue_05;
+	public GameObject Roue_06;
+	public GameObject Roue_07;
 	public float target;
 	public int dir = 1;
 	public bool Stop_Moving;
@@ -45,30 +47,30 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	public string Texte_ou_String = "NewText";
 	private object[][] DateFrise;
 	
-	public UnityEngine.Vector3 delta = UnityEngine.Vector3.zero;
-	private UnityEngine.Vector3 lastPos = UnityEngine.Vector3.zero;
+	public Vector3 delta = Vector3.zero;
+	private Vector3 lastPos = Vector3.zero;
 	public float lastDelta;
 	public bool DateSuivante;
 	public bool DatePrecedente;
 	public bool one = true;
 	public float temp_date;
-	public UnityEngine.GameObject Texte_Fise;
+	public GameObject Texte_Fise;
 	public float PosMinFrise;
 	public float Speed_Calage = 2;
 	public float Speed_Calage2 = 4;
 	public bool Interdire_Autre_Move;
-	public UnityEngine.AudioClip a_Roue;
-	public UnityEngine.GameObject Im_1;
-	public UnityEngine.GameObject Im_2;
-	public UnityEngine.GameObject Im_3;
-	public UnityEngine.GameObject Im_4;
-	public UnityEngine.GameObject Im_5;
-	public UnityEngine.GameObject Im_6;
-	public UnityEngine.GameObject Im_7;
+	public AudioClip a_Roue;
+	public GameObject Im_1;
+	public GameObject Im_2;
+	public GameObject Im_3;
+	public GameObject Im_4;
+	public GameObject Im_5;
+	public GameObject Im_6;
+	public GameObject Im_7;
 	public bool Last_Next_Date;
 	public bool priorite;
-	public UnityEngine.GameObject obj_Date_Prec;
-	public UnityEngine.GameObject obj_Date_Suiv;
+	public GameObject obj_Date_Prec;
+	public GameObject obj_Date_Suiv;
 
 	public float pos_00 = 0;
 	public float pos_01 = 0.5f;
@@ -80,29 +82,29 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	public float modulo = 3.5f;
 	public float offset_pos = 0;
 	public bool commandeInactive;
-	public UnityEngine.GameObject Coach_Im_1;
-	public UnityEngine.GameObject Coach_Im_2;
-	public UnityEngine.GameObject Coach_Im_3;
-	public UnityEngine.GameObject Coach_Im_4;
-	public UnityEngine.GameObject Coach_Im_5;
-	public UnityEngine.GameObject Coach_Im_6;
-	public UnityEngine.GameObject Coach_Im_7;
-	public UnityEngine.GameObject Coach_Chiffre_1;
-	public UnityEngine.GameObject Coach_Chiffre_2;
-	public UnityEngine.GameObject Coach_Chiffre_3;
-	public UnityEngine.GameObject Coach_Chiffre_4;
-	public UnityEngine.GameObject Coach_Chiffre_5;
-	public UnityEngine.GameObject Coach_Chiffre_6;
-	public UnityEngine.GameObject Coach_Chiffre_7;
-	public UnityEngine.GameObject Coach_Cercle_1;
-	public UnityEngine.GameObject Coach_Cercle_2;
-	public UnityEngine.GameObject Coach_Cercle_3;
-	public UnityEngine.GameObject Coach_Cercle_4;
-	public UnityEngine.GameObject Coach_Cercle_5;
-	public UnityEngine.GameObject Coach_Cercle_6;
-	public UnityEngine.GameObject Coach_Cercle_7;
-	public UnityEngine.GameObject obj_Jouer_Mini_Game;
-	public UnityEngine.GameObject Coach_Chiffre_3b;
+	public GameObject Coach_Im_1;
+	public GameObject Coach_Im_2;
+	public GameObject Coach_Im_3;
+	public GameObject Coach_Im_4;
+	public GameObject Coach_Im_5;
+	public GameObject Coach_Im_6;
+	public GameObject Coach_Im_7;
+	public GameObject Coach_Chiffre_1;
+	public GameObject Coach_Chiffre_2;
+	public GameObject Coach_Chiffre_3;
+	public GameObject Coach_Chiffre_4;
+	public GameObject Coach_Chiffre_5;
+	public GameObject Coach_Chiffre_6;
+	public GameObject Coach_Chiffre_7;
+	public GameObject Coach_Cercle_1;
+	public GameObject Coach_Cercle_2;
+	public GameObject Coach_Cercle_3;
+	public GameObject Coach_Cercle_4;
+	public GameObject Coach_Cercle_5;
+	public GameObject Coach_Cercle_6;
+	public GameObject Coach_Cercle_7;
+	public GameObject obj_Jouer_Mini_Game;
+	public GameObject Coach_Chiffre_3b;
 	public Frise_Zero_Un_Frise()
 	{
 		DateFrise = new object[][] {
@@ -167,19 +169,19 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		UnityEngine.PlayerPrefs.SetString ("Mini_Epreuve_1_Unlock", "True");
+		PlayerPrefs.SetString ("Mini_Epreuve_1_Unlock", "True");
 		for (int i = 1; i <= 10; i++) {
-			if (UnityEngine.PlayerPrefs.GetString ("Mini_Epreuve_" + i + "_Unlock") == "True") {
+			if (PlayerPrefs.GetString ("Mini_Epreuve_" + i + "_Unlock") == "True") {
 				DateFrise [i + 2] [4] = i.ToString ();
 				DateFrise [i + 2] [2] = "Cadre_01";
 				DateFrise [i + 2] [3] = "Defi_I_" + i;
 			}
 		}
-		if (UnityEngine.PlayerPrefs.GetString ("Mini_Epreuve_1_Unlock") == "True") {
-			Coach_Chiffre_3.transform.localPosition = new UnityEngine.Vector3(Coach_Chiffre_3.transform.localPosition.x, 3.100883f, Coach_Chiffre_3.transform.localPosition.z);
+		if (PlayerPrefs.GetString ("Mini_Epreuve_1_Unlock") == "True") {
+			Coach_Chiffre_3.transform.localPosition = new Vector3(Coach_Chiffre_3.transform.localPosition.x, 3.100883f, Coach_Chiffre_3.transform.localPosition.z);
 		}
-		if (UnityEngine.PlayerPrefs.GetString ("Mini_Epreuve_2_Unlock") == "True") {
-			Coach_Chiffre_4.transform.localPosition = new UnityEngine.Vector3(Coach_Chiffre_4.transform.localPosition.x, 3.100883f, Coach_Chiffre_4.transform.localPosition.z);
+		if (PlayerPrefs.GetString ("Mini_Epreuve_2_Unlock") == "True") {
+			Coach_Chiffre_4.transform.localPosition = new Vector3(Coach_Chiffre_4.transform.localPosition.x, 3.100883f, Coach_Chiffre_4.transform.localPosition.z);
 			Coach_Im_4.SendMessage ("OtherSprite", DateFrise [Compteur + 4] [3]);
 			Im_4.SendMessage ("OtherSprite", DateFrise [Compteur + 4] [2]);
 		}
@@ -196,9 +198,9 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	public virtual void VerifierBonneReponse_Roue ()
 	{
 		if (Bonne_Reponse == Last_Compteur) {
-			UnityEngine.Debug.Log ("Bonne Reponse");
+			Debug.Log ("Bonne Reponse");
 		} else {
-			UnityEngine.Debug.Log ("Mauvaise Réponse");
+			Debug.Log ("Mauvaise Réponse");
 		}
 	}
 	
@@ -214,26 +216,26 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	public virtual void Update ()
 	{
 		if (commandeInactive == false) {
-			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay (UnityEngine.Input.mousePosition);
+			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		
-			UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit ();
-			if (!priorite && UnityEngine.Input.GetMouseButtonUp(0) && UnityEngine.Physics.Raycast (ray, out hit, 100) && hit.collider.transform.tag == "Date") {
+			RaycastHit hit = new RaycastHit ();
+			if (!priorite && Input.GetMouseButtonUp(0) && Physics.Raycast (ray, out hit, 100) && hit.collider.transform.tag == "Date") {
 				Last_Next_Date = true;
-				if (UnityEngine.Physics.Raycast (ray, out hit, 100) && hit.collider.transform.name == "Date_Suivante") {
-					obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, 1000, obj_Jouer_Mini_Game.transform.localPosition.z);
+				if (Physics.Raycast (ray, out hit, 100) && hit.collider.transform.name == "Date_Suivante") {
+					obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, 1000, obj_Jouer_Mini_Game.transform.localPosition.z);
 					Compteur++;
 					Date_Suivante ();
 					Derniere_Vitesse_Roue = 0;
-				} else if (UnityEngine.Physics.Raycast (ray, out hit, 100) && hit.collider.transform.name == "Date_Precedente") { 
-					obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, 1000, obj_Jouer_Mini_Game.transform.localPosition.z);
+				} else if (Physics.Raycast (ray, out hit, 100) && hit.collider.transform.name == "Date_Precedente") { 
+					obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, 1000, obj_Jouer_Mini_Game.transform.localPosition.z);
 					if (Compteur > 0) {
 						Compteur--;
 					}
 					Date_Precedente ();
 					Derniere_Vitesse_Roue = 0;
 				}
-			} else if (!priorite && UnityEngine.Input.GetMouseButton(0) && UnityEngine.Physics.Raycast (ray, out hit, 100) && hit.collider.transform.tag == "Date") {
-				UnityEngine.Debug.DrawLine (ray.origin, hit.point);
+			} else if (!priorite && Input.GetMouseButton(0) && Physics.Raycast (ray, out hit, 100) && hit.collider.transform.tag == "Date") {
+				Debug.DrawLine (ray.origin, hit.point);
 				Last_Next_Date = true;
 				Derniere_Vitesse_Roue = 0;
 			} else {
@@ -241,21 +243,21 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 			}
 
 			if (!Interdire_Autre_Move) {
-				if (UnityEngine.Input.GetMouseButtonDown (0)) {
-					if (UnityEngine.Physics.Raycast (ray, out hit, 100) && hit.collider.transform.tag != "Date") {
+				if (Input.GetMouseButtonDown (0)) {
+					if (Physics.Raycast (ray, out hit, 100) && hit.collider.transform.tag != "Date") {
 						priorite = true;
 					}
 					if (hit.collider == null || hit.collider.transform.name != "Jouer_MiniGame") {
 						
-						obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x,1000, obj_Jouer_Mini_Game.transform.localPosition.z);
+						obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x,1000, obj_Jouer_Mini_Game.transform.localPosition.z);
 					}
 
-					lastPos = UnityEngine.Input.mousePosition;
+					lastPos = Input.mousePosition;
 					Derniere_Vitesse_Roue = 0;
 					Release_Roue = false;
 					Cale = false;
-				} else if (UnityEngine.Input.GetMouseButton (0)) {
-					delta = UnityEngine.Input.mousePosition - lastPos;
+				} else if (Input.GetMouseButton (0)) {
+					delta = Input.mousePosition - lastPos;
 					if (delta.x > ValeurMax_touchDeltaPosition && delta.x > 0) {
 						delta.x = ValeurMax_touchDeltaPosition;
 					}
@@ -263,18 +265,18 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 						delta.x = -ValeurMax_touchDeltaPosition;
 					}
 
-					lastPos = UnityEngine.Input.mousePosition;
+					lastPos = Input.mousePosition;
 					Derniere_Vitesse_Roue = delta.x * 0.5f;
 					lastDelta = delta.x;
 				}
 			
-				if (UnityEngine.Physics.Raycast (ray, out hit, 100)) {
-					if (UnityEngine.Input.GetMouseButtonUp (0)) {
+				if (Physics.Raycast (ray, out hit, 100)) {
+					if (Input.GetMouseButtonUp (0)) {
 
 						Derniere_Vitesse_Roue = lastDelta;
 						Release_Roue = true;
 						priorite = false;
-						if (UnityEngine.Mathf.Abs (delta.x) < 1 && hit.collider.transform.tag != "Date") {
+						if (Mathf.Abs (delta.x) < 1 && hit.collider.transform.tag != "Date") {
 							Cale = true;
 						} 
 
@@ -283,25 +285,25 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 				if (Release_Roue == true && Derniere_Vitesse_Roue == 0) {
 					Release_Roue = false;
 					if (object.Equals (DateFrise [Compteur + 3] [4], "Non_Debloqué")) {
-						obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, 1000, obj_Jouer_Mini_Game.transform.localPosition.z);
+						obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, 1000, obj_Jouer_Mini_Game.transform.localPosition.z);
 					} else {
-						obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x,-3.680868f, obj_Jouer_Mini_Game.transform.localPosition.z);
+						obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x,-3.680868f, obj_Jouer_Mini_Game.transform.localPosition.z);
 					}
 				
 				}
 	
 				if (Release_Roue == true) {
-					Derniere_Vitesse_Roue = UnityEngine.Mathf.MoveTowards (Derniere_Vitesse_Roue, 0, speedRelease * UnityEngine.Time.deltaTime);
-					if (UnityEngine.Mathf.Abs (Derniere_Vitesse_Roue) < 1) {
+					Derniere_Vitesse_Roue = Mathf.MoveTowards (Derniere_Vitesse_Roue, 0, speedRelease * Time.deltaTime);
+					if (Mathf.Abs (Derniere_Vitesse_Roue) < 1) {
 						Cale = true;
 					}
 				}
 				if (Cale == true) {
 					if (object.Equals (DateFrise [Compteur + 3] [4], "Non_Debloqué")) {
-						obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x,1000, obj_Jouer_Mini_Game.transform.localPosition.z);
+						obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x,1000, obj_Jouer_Mini_Game.transform.localPosition.z);
 				
 					} else {
-						obj_Jouer_Mini_Game.transform.localPosition = new UnityEngine.Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, -3.680868f, obj_Jouer_Mini_Game.transform.localPosition.z);
+						obj_Jouer_Mini_Game.transform.localPosition = new Vector3 (obj_Jouer_Mini_Game.transform.localPosition.x, -3.680868f, obj_Jouer_Mini_Game.transform.localPosition.z);
 				
 					}
 			
@@ -309,22 +311,22 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 			
 				}
 				if (Derniere_Vitesse_Roue < 0 && Last_Next_Date == false) {
-					obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,UnityEngine.Mathf.MoveTowards (obj.transform.localPosition.y, PosMinFrise, Derniere_Vitesse_Roue * -SpeedVignette * UnityEngine.Time.deltaTime), obj.transform.localPosition.z);
+					obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,Mathf.MoveTowards (obj.transform.localPosition.y, PosMinFrise, Derniere_Vitesse_Roue * -SpeedVignette * Time.deltaTime), obj.transform.localPosition.z);
 				} else if (Derniere_Vitesse_Roue > 0 && Last_Next_Date == false) {
-					obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,UnityEngine.Mathf.MoveTowards (obj.transform.localPosition.y, TailleBarre, Derniere_Vitesse_Roue * SpeedVignette * UnityEngine.Time.deltaTime), obj.transform.localPosition.z);
+					obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,Mathf.MoveTowards (obj.transform.localPosition.y, TailleBarre, Derniere_Vitesse_Roue * SpeedVignette * Time.deltaTime), obj.transform.localPosition.z);
 				}
 			}
 			
 			
-			Roue_01.transform.localPosition = new UnityEngine.Vector3 (Roue_01.transform.localPosition.x, offset_pos + ((pos_00 + vit * obj.transform.localPosition.y) % modulo), Roue_01.transform.localPosition.z);
-			Roue_02.transform.localPosition = new UnityEngine.Vector3 (Roue_02.transform.localPosition.x, offset_pos + ((pos_01 + vit * obj.transform.localPosition.y) % modulo), Roue_02.transform.localPosition.z);
-			Roue_03.transform.localPosition = new UnityEngine.Vector3 (Roue_03.transform.localPosition.x, offset_pos + ((pos_02 + vit * obj.transform.localPosition.y) % modulo), Roue_03.transform.localPosition.z);
-			Roue_04.transform.localPosition = new UnityEngine.Vector3 (Roue_04.transform.localPosition.x, offset_pos + ((pos_03 + vit * obj.transform.localPosition.y) % modulo), Roue_04.transform.localPosition.z);
-			Roue_05.transform.localPosition = new UnityEngine.Vector3 (Roue_05.transform.localPosition.x, offset_pos + ((pos_04 + vit * obj.transform.localPosition.y) % modulo), Roue_05.transform.localPosition.z);
-			Roue_06.transform.localPosition = new UnityEngine.Vector3 (Roue_06.transform.localPosition.x, offset_pos + ((pos_05 + vit * obj.transform.localPosition.y) % modulo), Roue_06.transform.localPosition.z);
-			Roue_07.transform.localPosition = new UnityEngine.Vector3 (Roue_07.transform.localPosition.x, offset_pos + ((pos_06 + vit * obj.transform.localPosition.y) % modulo), Roue_07.transform.localPosition.z);
+			Roue_01.transform.localPosition = new Vector3 (Roue_01.transform.localPosition.x, offset_pos + ((pos_00 + vit * obj.transform.localPosition.y) % modulo), Roue_01.transform.localPosition.z);
+			Roue_02.transform.localPosition = new Vector3 (Roue_02.transform.localPosition.x, offset_pos + ((pos_01 + vit * obj.transform.localPosition.y) % modulo), Roue_02.transform.localPosition.z);
+			Roue_03.transform.localPosition = new Vector3 (Roue_03.transform.localPosition.x, offset_pos + ((pos_02 + vit * obj.transform.localPosition.y) % modulo), Roue_03.transform.localPosition.z);
+			Roue_04.transform.localPosition = new Vector3 (Roue_04.transform.localPosition.x, offset_pos + ((pos_03 + vit * obj.transform.localPosition.y) % modulo), Roue_04.transform.localPosition.z);
+			Roue_05.transform.localPosition = new Vector3 (Roue_05.transform.localPosition.x, offset_pos + ((pos_04 + vit * obj.transform.localPosition.y) % modulo), Roue_05.transform.localPosition.z);
+			Roue_06.transform.localPosition = new Vector3 (Roue_06.transform.localPosition.x, offset_pos + ((pos_05 + vit * obj.transform.localPosition.y) % modulo), Roue_06.transform.localPosition.z);
+			Roue_07.transform.localPosition = new Vector3 (Roue_07.transform.localPosition.x, offset_pos + ((pos_06 + vit * obj.transform.localPosition.y) % modulo), Roue_07.transform.localPosition.z);
 
-			Compteur = (int)(Valeur_Max - UnityEngine.Mathf.Round (obj.transform.localPosition.y * 0.2f * (Valeur_Max - Valeur_Min)));
+			Compteur = (int)(Valeur_Max - Mathf.Round (obj.transform.localPosition.y * 0.2f * (Valeur_Max - Valeur_Min)));
 			Millier = Compteur / 1000 % 10;
 			Centaine = Compteur / 100 % 10;
 			Dixaine = Compteur / 10 % 10;
@@ -333,9 +335,9 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 				if (one == true) {
 					temp_date = Compteur;
 				}
-                if (a_Roue != null && GetComponent<UnityEngine.AudioSource>().isPlaying == false)
+                if (a_Roue != null && GetComponent<AudioSource>().isPlaying == false)
                 {
-                    GetComponent<UnityEngine.AudioSource>().PlayOneShot(a_Roue);
+                    GetComponent<AudioSource>().PlayOneShot(a_Roue);
                 }
                 Mise_A_Jour_Date ();
 				if (Texte_Fise != null) {
@@ -359,13 +361,13 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	public virtual void Calage_Date ()
 	{
 		if (Derniere_Vitesse_Roue < 1 && dir == 1) {
-			obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,UnityEngine.Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - Compteur) * Deplacement_Par_Nombre_De_Date, Speed_Calage * SpeedVignette * UnityEngine.Time.deltaTime), obj.transform.localPosition.z);
+			obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - Compteur) * Deplacement_Par_Nombre_De_Date, Speed_Calage * SpeedVignette * Time.deltaTime), obj.transform.localPosition.z);
 			Derniere_Vitesse_Roue = 0;
 			Release_Roue = false;
 		}
 
 		if (Derniere_Vitesse_Roue > -1 && dir == -1) {
-			obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,UnityEngine.Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - Compteur) * Deplacement_Par_Nombre_De_Date, Speed_Calage * SpeedVignette * UnityEngine.Time.deltaTime), obj.transform.localPosition.z);
+			obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - Compteur) * Deplacement_Par_Nombre_De_Date, Speed_Calage * SpeedVignette * Time.deltaTime), obj.transform.localPosition.z);
 			Derniere_Vitesse_Roue = 0;
 			Release_Roue = false;
 		}
@@ -388,9 +390,9 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 			Mise_A_Jour_Appui_Sur_Date_Precedente ();
 			Texte_Fise.SendMessage ("New_String", DateFrise [Compteur + 3] [1].ToString ());
 		}
-		obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,UnityEngine.Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, Speed_Calage2 * SpeedVignette * UnityEngine.Time.deltaTime), obj.transform.localPosition.z);
+		obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, Speed_Calage2 * SpeedVignette * Time.deltaTime), obj.transform.localPosition.z);
 		if (obj.transform.localPosition.y >= (Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date - 0.002f) {
-			obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,(Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, obj.transform.localPosition.z);
+			obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,(Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, obj.transform.localPosition.z);
 			DatePrecedente = false;	
 			one = true;
 		}
@@ -494,9 +496,9 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 			Mise_A_Jour_Appui_Sur_Date_Suivante ();
 			Texte_Fise.SendMessage ("New_String", DateFrise [Compteur + 3] [1].ToString ());
 		}
-		obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,UnityEngine.Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, Speed_Calage2 * SpeedVignette * UnityEngine.Time.deltaTime), obj.transform.localPosition.z);
+		obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,Mathf.MoveTowards (obj.transform.localPosition.y, (Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, Speed_Calage2 * SpeedVignette * Time.deltaTime), obj.transform.localPosition.z);
 		if (obj.transform.localPosition.y <= (Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date + 0.002f) {
-			obj.transform.localPosition = new UnityEngine.Vector3 (obj.transform.localPosition.x,(Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, obj.transform.localPosition.z);
+			obj.transform.localPosition = new Vector3 (obj.transform.localPosition.x,(Valeur_Max - temp_date) * Deplacement_Par_Nombre_De_Date, obj.transform.localPosition.z);
 			DateSuivante = false;	
 			one = true;
 		}
@@ -1135,68 +1137,68 @@ public class Frise_Zero_Un_Frise : UnityEngine.MonoBehaviour
 	
 	public virtual void Jouer_Mini_Game ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_" + (Compteur + 1), typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", Compteur + 1);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_" + (Compteur + 1), typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", Compteur + 1);
 		this.PauseFrise ();
 	}
 	
 	public virtual void Jouer_Mini_Game_1 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_1", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 1);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_1", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 1);
 	}
 	
 	public virtual void Jouer_Mini_Game_2 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_2", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 2);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_2", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 2);
 	}
 	
 	public virtual void Jouer_Mini_Game_3 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_3", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 3);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_3", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 3);
 	}
 	
 	public virtual void Jouer_Mini_Game_4 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_4", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 4);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_4", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 4);
 	}
 	
 	public virtual void Jouer_Mini_Game_5 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_5", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 5);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_5", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 5);
 	}
 	
 	public virtual void Jouer_Mini_Game_6 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_6", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 6);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_6", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 6);
 	}
 	
 	public virtual void Jouer_Mini_Game_7 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_7", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 7);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_7", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 7);
 	}
 	
 	public virtual void Jouer_Mini_Game_8 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_8", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 8);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_8", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 8);
 	}
 	
 	public virtual void Jouer_Mini_Game_9 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_9", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 9);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_9", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 9);
 	}
 	
 	public virtual void Jouer_Mini_Game_10 ()
 	{
-		UnityEngine.GameObject Mini_Jeu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (UnityEngine.Resources.Load ("Structure_Jeu/Defis/Mini_Game_10", typeof (UnityEngine.GameObject)));
-		UnityEngine.PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 10);
+		GameObject Mini_Jeu = (GameObject)Object.Instantiate (Resources.Load ("Structure_Jeu/Defis/Mini_Game_10", typeof (GameObject)));
+		PlayerPrefs.SetInt ("Mini_Epreuve_En_Cours", 10);
 	}
 }
