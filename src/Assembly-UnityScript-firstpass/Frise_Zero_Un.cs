@@ -4,18 +4,18 @@ using UnityEngine;
 [Serializable]
 public class Frise_Zero_Un : MonoBehaviour {
 	public int ValeurMax_touchDeltaPosition = 40;
-	public float Derniere_Vitesse_Roue = new float();
+	public float Derniere_Vitesse_Roue;
 	public float SpeedVignette = 10f;
 	public GameObject obj;
 	public GameObject roue;
-	public float Degre_Roue = new float();
-	public int Compteur = new int();
-	public int Millier = new int();
-	public int Centaine = new int();
-	public int Dixaine = new int();
-	public int Unite = new int();
-	public float Valeur_Min = new float();
-	public float Valeur_Max = new float();
+	public float Degre_Roue;
+	public int Compteur;
+	public int Millier;
+	public int Centaine;
+	public int Dixaine;
+	public int Unite;
+	public float Valeur_Min;
+	public float Valeur_Max;
 	public GameObject Roue_01;
 	public GameObject Roue_02;
 	public GameObject Roue_03;
@@ -23,19 +23,19 @@ public class Frise_Zero_Un : MonoBehaviour {
 	public GameObject Roue_05;
 	public GameObject Roue_06;
 	public GameObject Roue_07;
-	public float target = new float();
+	public float target;
 	public int dir = 1;
-	public bool Stop_Moving = new bool();
-	public float Check = new float();
-	public int Last_Compteur = new int();
-	public bool Release_Roue = new bool();
+	public bool Stop_Moving;
+	public float Check;
+	public int Last_Compteur;
+	public bool Release_Roue;
 	public float speedRelease = 20f;
-	public bool Cale = new bool();
+	public bool Cale;
 	public int Bonne_Reponse = 1967;
 	public float Deplacement_Par_Nombre_De_Date = 10f;
 	public float vit = 10f;
 	public float TailleBarre = 5;
-	public int Roue_Cas = new int();
+	public int Roue_Cas;
 	public int Date_0 = 0;
 	public int Date_1 = 1;
 	public int Date_2 = 2;
@@ -66,7 +66,7 @@ public class Frise_Zero_Un : MonoBehaviour {
 			if (Mathf.Abs(Bonne_Reponse-Compteur)>0) {
 				gestionnaire = GameObject.Find("Gestionnaire_Quiz");
 				message = Canard_String+Mathf.Abs(Bonne_Reponse-Compteur).ToString()+Poule_String;
-				gestionnaire.SendMessage("AfficherBonneReponse_PlusDiff",(object)message);
+				gestionnaire.SendMessage("AfficherBonneReponse_PlusDiff",message);
 			}
 			else
 			{
@@ -81,7 +81,7 @@ public class Frise_Zero_Un : MonoBehaviour {
 			if (Mathf.Abs(Bonne_Reponse-Compteur)>0) {
 				gestionnaire = GameObject.Find("Gestionnaire_Quiz");
 				message = Canard_String+Mathf.Abs(Bonne_Reponse-Compteur).ToString()+Poule_String;
-				gestionnaire.SendMessage("AfficherMauvaiseReponse_PlusDiff",(object)message);
+				gestionnaire.SendMessage("AfficherMauvaiseReponse_PlusDiff",message);
 			}
 			else
 			{
@@ -93,7 +93,6 @@ public class Frise_Zero_Un : MonoBehaviour {
 	
 	public virtual void Update ()
 	{
-		bool qc = true;
 		int i = 0;
 		Vector2 delta = default(Vector2);
 		while (i<Input.touchCount) {
@@ -138,18 +137,18 @@ public class Frise_Zero_Un : MonoBehaviour {
 			}
 			i++;
 		}
-		if (Release_Roue==qc && Derniere_Vitesse_Roue==0) {
+		if (Release_Roue && Derniere_Vitesse_Roue==0) {
 			Release_Roue = false;
 		}
 		if (Release_Roue) {
-			Derniere_Vitesse_Roue = Mathf.MoveTowards(Derniere_Vitesse_Roue,(float)0,speedRelease*Time.deltaTime);
+			Derniere_Vitesse_Roue = Mathf.MoveTowards(Derniere_Vitesse_Roue,0,speedRelease*Time.deltaTime);
 			Cale = true;
 		}
 		if (Cale) {
 			Calage_Date();
 		}
 		if (Derniere_Vitesse_Roue<0) {
-			float posY = Mathf.MoveTowards(this.obj.transform.localPosition.y,(float)0,Derniere_Vitesse_Roue*-SpeedVignette*Time.deltaTime);
+			float posY = Mathf.MoveTowards(this.obj.transform.localPosition.y,0,Derniere_Vitesse_Roue*-SpeedVignette*Time.deltaTime);
 			Vector3 position = this.obj.transform.localPosition;
 			position.y = posY;
 			this.obj.transform.localPosition = position;
@@ -226,132 +225,132 @@ public class Frise_Zero_Un : MonoBehaviour {
 	{
 		if (Derniere_Vitesse_Roue>0) {
 			if (Compteur%7==Date_0) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_01.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur+3));
+				Roue_05.SendMessage("NewText_Roue",Compteur-3);
+				Roue_06.SendMessage("NewText_Roue",Compteur-2);
+				Roue_07.SendMessage("NewText_Roue",Compteur-1);
+				Roue_01.SendMessage("NewText_Roue",Compteur);
+				Roue_02.SendMessage("NewText_Roue",Compteur+1);
+				Roue_03.SendMessage("NewText_Roue",Compteur+2);
+				Roue_04.SendMessage("NewText_Roue",Compteur+3);
 			}
 			if (Compteur%7==Date_1) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_02.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur+2));
+				Roue_05.SendMessage("NewText_Roue",Compteur+3);
+				Roue_06.SendMessage("NewText_Roue",Compteur-3);
+				Roue_07.SendMessage("NewText_Roue",Compteur-2);
+				Roue_01.SendMessage("NewText_Roue",Compteur-1);
+				Roue_02.SendMessage("NewText_Roue",Compteur);
+				Roue_03.SendMessage("NewText_Roue",Compteur+1);
+				Roue_04.SendMessage("NewText_Roue",Compteur+2);
 			}
 			if (Compteur%7==Date_2) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_03.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur+1));
+				Roue_05.SendMessage("NewText_Roue",Compteur+2);
+				Roue_06.SendMessage("NewText_Roue",Compteur+3);
+				Roue_07.SendMessage("NewText_Roue",Compteur-3);
+				Roue_01.SendMessage("NewText_Roue",Compteur-2);
+				Roue_02.SendMessage("NewText_Roue",Compteur-1);
+				Roue_03.SendMessage("NewText_Roue",Compteur);
+				Roue_04.SendMessage("NewText_Roue",Compteur+1);
 			}
 			if (Compteur%7==Date_3) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_04.SendMessage("NewText_Roue",(object)Compteur);
+				Roue_05.SendMessage("NewText_Roue",Compteur+1);
+				Roue_06.SendMessage("NewText_Roue",Compteur+2);
+				Roue_07.SendMessage("NewText_Roue",Compteur+3);
+				Roue_01.SendMessage("NewText_Roue",Compteur-3);
+				Roue_02.SendMessage("NewText_Roue",Compteur-2);
+				Roue_03.SendMessage("NewText_Roue",Compteur-1);
+				Roue_04.SendMessage("NewText_Roue",Compteur);
 			}
 			if (Compteur%7==Date_4) {
-				Roue_05.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur-1));
+				Roue_05.SendMessage("NewText_Roue",Compteur);
+				Roue_06.SendMessage("NewText_Roue",Compteur+1);
+				Roue_07.SendMessage("NewText_Roue",Compteur+2);
+				Roue_01.SendMessage("NewText_Roue",Compteur+3);
+				Roue_02.SendMessage("NewText_Roue",Compteur-3);
+				Roue_03.SendMessage("NewText_Roue",Compteur-2);
+				Roue_04.SendMessage("NewText_Roue",Compteur-1);
 			}
 			if (Compteur%7==Date_5) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_06.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur-2));
+				Roue_05.SendMessage("NewText_Roue",Compteur-1);
+				Roue_06.SendMessage("NewText_Roue",Compteur);
+				Roue_07.SendMessage("NewText_Roue",Compteur+1);
+				Roue_01.SendMessage("NewText_Roue",Compteur+2);
+				Roue_02.SendMessage("NewText_Roue",Compteur+3);
+				Roue_03.SendMessage("NewText_Roue",Compteur-3);
+				Roue_04.SendMessage("NewText_Roue",Compteur-2);
 			}
 			if (Compteur%7==Date_6) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_07.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur-3));
+				Roue_05.SendMessage("NewText_Roue",Compteur-2);
+				Roue_06.SendMessage("NewText_Roue",Compteur-1);
+				Roue_07.SendMessage("NewText_Roue",Compteur);
+				Roue_01.SendMessage("NewText_Roue",Compteur+1);
+				Roue_02.SendMessage("NewText_Roue",Compteur+2);
+				Roue_03.SendMessage("NewText_Roue",Compteur+3);
+				Roue_04.SendMessage("NewText_Roue",Compteur-3);
 			}
 		}
 		else if (Derniere_Vitesse_Roue<0) {
 			if (Compteur%7==Date_0) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_01.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur+3));
+				Roue_05.SendMessage("NewText_Roue",Compteur-3);
+				Roue_06.SendMessage("NewText_Roue",Compteur-2);
+				Roue_07.SendMessage("NewText_Roue",Compteur-1);
+				Roue_01.SendMessage("NewText_Roue",Compteur);
+				Roue_02.SendMessage("NewText_Roue",Compteur+1);
+				Roue_03.SendMessage("NewText_Roue",Compteur+2);
+				Roue_04.SendMessage("NewText_Roue",Compteur+3);
 			}
 			if (Compteur%7==Date_1) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_02.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur+2));
+				Roue_05.SendMessage("NewText_Roue",Compteur+3);
+				Roue_06.SendMessage("NewText_Roue",Compteur-3);
+				Roue_07.SendMessage("NewText_Roue",Compteur-2);
+				Roue_01.SendMessage("NewText_Roue",Compteur-1);
+				Roue_02.SendMessage("NewText_Roue",Compteur);
+				Roue_03.SendMessage("NewText_Roue",Compteur+1);
+				Roue_04.SendMessage("NewText_Roue",Compteur+2);
 			}
 			if (Compteur%7==Date_2) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_03.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur+1));
+				Roue_05.SendMessage("NewText_Roue",Compteur+2);
+				Roue_06.SendMessage("NewText_Roue",Compteur+3);
+				Roue_07.SendMessage("NewText_Roue",Compteur-3);
+				Roue_01.SendMessage("NewText_Roue",Compteur-2);
+				Roue_02.SendMessage("NewText_Roue",Compteur-1);
+				Roue_03.SendMessage("NewText_Roue",Compteur);
+				Roue_04.SendMessage("NewText_Roue",Compteur+1);
 			}
 			if (Compteur%7==Date_3) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_04.SendMessage("NewText_Roue",(object)Compteur);
+				Roue_05.SendMessage("NewText_Roue",Compteur+1);
+				Roue_06.SendMessage("NewText_Roue",Compteur+2);
+				Roue_07.SendMessage("NewText_Roue",Compteur+3);
+				Roue_01.SendMessage("NewText_Roue",Compteur-3);
+				Roue_02.SendMessage("NewText_Roue",Compteur-2);
+				Roue_03.SendMessage("NewText_Roue",Compteur-1);
+				Roue_04.SendMessage("NewText_Roue",Compteur);
 			}
 			if (Compteur%7==Date_4) {
-				Roue_05.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur-1));
+				Roue_05.SendMessage("NewText_Roue",Compteur);
+				Roue_06.SendMessage("NewText_Roue",Compteur+1);
+				Roue_07.SendMessage("NewText_Roue",Compteur+2);
+				Roue_01.SendMessage("NewText_Roue",Compteur+3);
+				Roue_02.SendMessage("NewText_Roue",Compteur-3);
+				Roue_03.SendMessage("NewText_Roue",Compteur-2);
+				Roue_04.SendMessage("NewText_Roue",Compteur-1);
 			}
 			if (Compteur%7==Date_5) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_06.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_07.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur-3));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur-2));
+				Roue_05.SendMessage("NewText_Roue",Compteur-1);
+				Roue_06.SendMessage("NewText_Roue",Compteur);
+				Roue_07.SendMessage("NewText_Roue",Compteur+1);
+				Roue_01.SendMessage("NewText_Roue",Compteur+2);
+				Roue_02.SendMessage("NewText_Roue",Compteur+3);
+				Roue_03.SendMessage("NewText_Roue",Compteur-3);
+				Roue_04.SendMessage("NewText_Roue",Compteur-2);
 			}
 			if (Compteur%7==Date_6) {
-				Roue_05.SendMessage("NewText_Roue",(object)(Compteur-2));
-				Roue_06.SendMessage("NewText_Roue",(object)(Compteur-1));
-				Roue_07.SendMessage("NewText_Roue",(object)Compteur);
-				Roue_01.SendMessage("NewText_Roue",(object)(Compteur+1));
-				Roue_02.SendMessage("NewText_Roue",(object)(Compteur+2));
-				Roue_03.SendMessage("NewText_Roue",(object)(Compteur+3));
-				Roue_04.SendMessage("NewText_Roue",(object)(Compteur-3));
+				Roue_05.SendMessage("NewText_Roue",Compteur-2);
+				Roue_06.SendMessage("NewText_Roue",Compteur-1);
+				Roue_07.SendMessage("NewText_Roue",Compteur);
+				Roue_01.SendMessage("NewText_Roue",Compteur+1);
+				Roue_02.SendMessage("NewText_Roue",Compteur+2);
+				Roue_03.SendMessage("NewText_Roue",Compteur+3);
+				Roue_04.SendMessage("NewText_Roue",Compteur-3);
 			}
 		}
 	}
