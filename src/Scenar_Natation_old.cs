@@ -269,7 +269,7 @@ public class Scenar_Natation_old : MonoBehaviour
             this.position = base.transform.position;
             Vector3 vector = gameObject.transform.position - this.position;
             float sqrMagnitude = vector.sqrMagnitude;
-            if (sqrMagnitude < (float)this.distance)
+            if (sqrMagnitude < this.distance)
             {
                 this.Cercle_En_Cours = gameObject;
                 gameObject.SendMessage("Change_Color_Red");

@@ -145,15 +145,13 @@ public class Frise_Gestionnaire_Quiz : MonoBehaviour
 			temp.transform.localPosition = new Vector3(temp.transform.localPosition.x, temp.transform.localPosition.y, 2);
 			QuizMenuEtChiffreEnCours.transform.localPosition = new Vector3(QuizMenuEtChiffreEnCours.transform.localPosition.x, 3, QuizMenuEtChiffreEnCours.transform.localPosition.z);
 			
-			GameObject Resulatats_Plus;
-			
 			if(Question_En_Cours + Serie * 10 == 50)
 			{
-				Resulatats_Plus = (GameObject)Instantiate((GameObject)Resources.Load("Resultat_Cinq", typeof(GameObject)));
+				Instantiate(Resources.Load("Resultat_Cinq", typeof(GameObject)));
 			}
 			else
 			{
-				Resulatats_Plus = (GameObject)Instantiate((GameObject)Resources.Load("Resultat_Un_Quatre", typeof(GameObject)));
+				Instantiate(Resources.Load("Resultat_Un_Quatre", typeof(GameObject)));
 			}
 			
 			Destroy(temp);
@@ -204,7 +202,7 @@ public class Frise_Gestionnaire_Quiz : MonoBehaviour
 		if(Question_En_Cours == 0)
 			obj_Question.SendMessage("New_String", OrdreQuestion[Question_En_Cours + Serie * 10][4]);
 
-		GameObject ObjetQuestion = (GameObject)Instantiate((GameObject)Resources.Load((string)OrdreQuestion[Question_En_Cours + Serie * 10][0], typeof(GameObject)));
+		GameObject ObjetQuestion = (GameObject)Instantiate(Resources.Load((string)OrdreQuestion[Question_En_Cours + Serie * 10][0], typeof(GameObject)));
 		
 		if (Question_En_Cours + Serie * 10 == 30)
 		{	GameObject Maillos = GameObject.Find(OrdreQuestion[Question_En_Cours + Serie * 10][0] + "(Clone)/Groupe/Cylinder");

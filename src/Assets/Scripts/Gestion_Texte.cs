@@ -111,7 +111,7 @@ public class Gestion_Texte : MonoBehaviour
 				if(OneTime)
 				{
 					if(obj_G_Discussion) obj_G_Discussion.SendMessage("Back");
-					GameObject simone = (GameObject)GameObject.Instantiate(Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));	
+					Instantiate(Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));	
 					OneTime = false;
 				}
 			}

@@ -332,8 +332,8 @@ public class Scenar_Course : MonoBehaviour
                     if (Input.GetMouseButtonDown(0) && Essai == 4 && ResterSurEssai)
                         if (obj_Loading.transform.localPosition.y == 11)
                         {
-                            GameObject go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Resultat_Epreuve_Saut", typeof(GameObject)));
-                            go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
+                            GameObject go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Resultat_Epreuve_Saut", typeof(GameObject)));
+                            go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
                             Info_Apres_Epreuve_01.SendMessage("Back");
                             Info_Apres_Epreuve_02.SendMessage("Back");
                             Info_Pendant_Epreuve_01.SendMessage("Back");
@@ -619,7 +619,7 @@ public class Scenar_Course : MonoBehaviour
             CommandeActive = false;
             Coureur.SendMessage("Fin_Victoire_Course");
             Fade_Pastille();
-            GameObject go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Tuto_Fin", typeof(GameObject)));
+            GameObject go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Tuto_Fin", typeof(GameObject)));
             
             Info_Pendant_Epreuve_01.SendMessage("Back");
             int ran = 200;
@@ -1166,7 +1166,7 @@ public class Scenar_Course : MonoBehaviour
         obj_Music = GameObject.Find("Music_Zen");
         CommandeActive = false;
         PlayerPrefs.SetFloat("Temps_Course_EnCours", Conversion_Chrono);
-        GameObject go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Resultat_Epreuve_Course", typeof(GameObject)));
+        GameObject go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Resultat_Epreuve_Course", typeof(GameObject)));
         if (
              (Conversion_Chrono <= PlayerPrefs.GetFloat("Temps_De_Qualif_En_Cours") &&
          PlayerPrefs.GetString("Epreuve_En_Cours") != "Finale_Course") || (PlayerPrefs.GetString("Resultat") == "Premier" && PlayerPrefs.GetString("Epreuve_En_Cours") == "Finale_Course"))
@@ -1174,7 +1174,7 @@ public class Scenar_Course : MonoBehaviour
 
             if (!PlayerPrefs.HasKey(PlayerPrefs.GetString("Epreuve_En_Cours") + "_Unlock") || PlayerPrefs.GetString(PlayerPrefs.GetString("Epreuve_En_Cours") + "_Unlock") == "Non")
             {
-                go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
+                go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
                 PlayerPrefs.SetInt("Compteur_Pour_Avoir_Un_Mini_Game", 0);
             }
 
@@ -1184,16 +1184,16 @@ public class Scenar_Course : MonoBehaviour
 
                 if (PlayerPrefs.GetInt("Compteur_Pour_Avoir_Un_Mini_Game") >= 3)
                 {
-                    go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
+                    go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
                     PlayerPrefs.SetInt("Compteur_Pour_Avoir_Un_Mini_Game", 0);
                 }
                 else
-                    go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
+                    go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
 
 
             }
             PlayerPrefs.SetString("Qualif_Niveau_En_Cours", "Oui");
-            go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Confetti", typeof(GameObject)));
+            go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Confetti", typeof(GameObject)));
 
         }
         else
@@ -1202,11 +1202,11 @@ public class Scenar_Course : MonoBehaviour
             PlayerPrefs.SetInt("Compteur_Pour_Avoir_Un_Mini_Game", PlayerPrefs.GetInt("Compteur_Pour_Avoir_Un_Mini_Game") + 1);
             if (PlayerPrefs.GetInt("Compteur_Pour_Avoir_Un_Mini_Game") >= 3)
             {
-                go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
+                go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
                 PlayerPrefs.SetInt("Compteur_Pour_Avoir_Un_Mini_Game", 0);
             }
             else
-                go = (GameObject)Instantiate((GameObject)Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
+                go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
 
 
         }
