@@ -10,8 +10,4 @@ public class Frise_Check_Position : MonoBehaviour {
 	public void Update () {
 	
 	}
-
-	public void Main () {
-	
-	}
 }

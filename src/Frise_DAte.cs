@@ -36,21 +36,18 @@ public class Frise_DAte : MonoBehaviour {
 		if (Bonne_Reponse >= date_-approximation && Bonne_Reponse <= date_+approximation) {
 			GameObject GestionnaireQuiz = GameObject.Find("Gestionnaire_Quiz");
 			if (Mathf.Abs(Bonne_Reponse - date_) > 0) {
-				string canardpoule = Canard_String+Mathf.Abs(Bonne_Reponse - date_)+Poule_String;
-				GestionnaireQuiz.SendMessage("AfficherBonneReponse_PlusDiff",canardpoule);
+				string message = Canard_String+Mathf.Abs(Bonne_Reponse - date_)+Poule_String;
+				GestionnaireQuiz.SendMessage("AfficherBonneReponse_PlusDiff",message);
 			}
 			else {GestionnaireQuiz.SendMessage("AfficherBonneReponse");}
 		}
 		else {
 			GameObject GestionnaireQuiz = GameObject.Find("Gestionnaire_Quiz");
 			if (Mathf.Abs(Bonne_Reponse - date_) > 0) {
-				string canardpoule = Canard_String+Mathf.Abs(Bonne_Reponse - date_)+Poule_String;
-				GestionnaireQuiz.SendMessage("AfficherMauvaiseReponse_PlusDiff",canardpoule);
+				string message = Canard_String+Mathf.Abs(Bonne_Reponse - date_)+Poule_String;
+				GestionnaireQuiz.SendMessage("AfficherMauvaiseReponse_PlusDiff",message);
 			}
 			else {GestionnaireQuiz.SendMessage("AfficherMauvaiseReponse");}
 		}
-	}
-	public void Main () {
-	
 	}
 }

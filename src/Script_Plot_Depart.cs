@@ -21,9 +21,9 @@ public class Script_Plot_Depart : MonoBehaviour {
 			{
 				if(!(transform.position.x > -12))
 				{
-					Vector3 x = transform.localPosition;
-							x.y = -100;
-							transform.localPosition = x;
+					Vector3 localPosition = transform.localPosition;
+							localPosition.y = -100;
+							transform.localPosition = localPosition;
 				}
 			}
 		}
@@ -31,10 +31,10 @@ public class Script_Plot_Depart : MonoBehaviour {
 		{
 			if(b_FinDeVirage == true)
 			{
-				float y = Mathf.MoveTowards(transform.position.x ,20, speed * Time.deltaTime);
-				Vector3 z = transform.position;
-					z.x = y;
-					transform.position = z;
+				float newX = Mathf.MoveTowards(transform.position.x ,20, speed * Time.deltaTime);
+				Vector3 position = transform.position;
+					position.x = newX;
+					transform.position = position;
 			}
 		}
 	}

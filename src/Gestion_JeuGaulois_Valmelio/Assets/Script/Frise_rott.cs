@@ -116,9 +116,9 @@ public class Frise_rott : MonoBehaviour
 
             if (Mathf.Abs(Bonne_Reponse - pourcentage_F) > 0)
             {
-                string Str_1 = Canard_String + Mathf.Abs(Bonne_Reponse - pourcentage_F).ToString() + Poule_String;
+                string message = Canard_String + Mathf.Abs(Bonne_Reponse - pourcentage_F).ToString() + Poule_String;
 
-                Gestionnaire_Quiz.SendMessage("AfficherBonneReponse_PlusDiff", Str_1);
+                Gestionnaire_Quiz.SendMessage("AfficherBonneReponse_PlusDiff", message);
             }
             else
                 Gestionnaire_Quiz.SendMessage("AfficherBonneReponse");
@@ -131,9 +131,9 @@ public class Frise_rott : MonoBehaviour
 
             if (Mathf.Abs(Bonne_Reponse - pourcentage_F) > 0)
             {
-                string Str_1 = Canard_String + Mathf.Abs(Bonne_Reponse - pourcentage_F).ToString() + Poule_String;
+                string message = Canard_String + Mathf.Abs(Bonne_Reponse - pourcentage_F).ToString() + Poule_String;
 
-                Gestionnaire_Quiz.SendMessage("AfficherMauvaiseReponse_PlusDiff", Str_1);
+                Gestionnaire_Quiz.SendMessage("AfficherMauvaiseReponse_PlusDiff", message);
             }
             else
                 Gestionnaire_Quiz.SendMessage("AfficherMauvaiseReponse");

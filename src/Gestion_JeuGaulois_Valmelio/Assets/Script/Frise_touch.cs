@@ -32,8 +32,7 @@ public class Frise_touch : MonoBehaviour
 	public virtual void Start () 
 	{
 		//on trouve
-		GameObject[] Objs = new GameObject[0];
-		Objs = GameObject.FindGameObjectsWithTag("Chiffres");
+		GameObject[] Objs = GameObject.FindGameObjectsWithTag("Chiffres");
 		
 		foreach (GameObject go in Objs)
 		

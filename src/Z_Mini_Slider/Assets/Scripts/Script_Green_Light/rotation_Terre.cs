@@ -133,7 +133,7 @@ public class rotation_Terre : MonoBehaviour
            Degre = Degre + 10 * Time.deltaTime; // TERRE CONTINUE DE TOURNER EN ATTENDANT
             
             // ROTATION DE LA TERRE 
-            rotation_Actuelle = Mathf.MoveTowards(rotation_Actuelle , Degre , speed * Time.deltaTime * 1); 
+            rotation_Actuelle = Mathf.MoveTowards(rotation_Actuelle , Degre , speed * Time.deltaTime); 
             float  Degre_01 = rotation_Actuelle; 
             Vector3 rotation = transform.eulerAngles;
             rotation.z = Degre_01;
@@ -147,7 +147,7 @@ public class rotation_Terre : MonoBehaviour
                 Degre_Km = Degre_Km + 10 * Time.deltaTime;
              
                 // ROTATION PLOT
-                rotation_Actuelle_Plot = Mathf.MoveTowards(rotation_Actuelle_Plot, Degre_Km , speed * Time.deltaTime * 1); 
+                rotation_Actuelle_Plot = Mathf.MoveTowards(rotation_Actuelle_Plot, Degre_Km , speed * Time.deltaTime); 
                 float  Degre_Plot = rotation_Actuelle_Plot; 
                 
                 Vector3 rotation2 = plot_Km.transform.eulerAngles;
