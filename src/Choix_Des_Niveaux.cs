@@ -40,131 +40,114 @@ public class Choix_Des_Niveaux : MonoBehaviour
 		{
 			obj_Demi_Course.SendMessage("InitTransparence");
 			obj_Qualif_Saut.SendMessage("InitTransparence");
-			float y = 0.4004297f;
-			Vector3 v = (obj_G_02.transform.localPosition);
-			v.y = y;
-			(obj_G_02.transform.localPosition) = v;
+			Vector3 localPosition = obj_G_02.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_02.transform.localPosition = localPosition;
 			obj_New_Demi_Course.animation.Play("Clignotte_Mid 2");
-			float w = 0.4004297f;
-			Vector3 x = (obj_G_04.transform.localPosition);
-			x.y = w;
-			(obj_G_04.transform.localPosition) = x;
+			localPosition = obj_G_04.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_04.transform.localPosition = localPosition;
 			obj_New_Qualif_Saut.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Qualif_Saut_Unlock") == "Oui")
 		{
 			obj_Demi_Saut.SendMessage("InitTransparence");
 			obj_Qualif_Natation.SendMessage("InitTransparence");
-			float x = 0.4004297f;
-			Vector3 y = (obj_G_05.transform.localPosition);
-			y.y = x;
-			(obj_G_05.transform.localPosition) = y;
+			Vector3 localPosition = obj_G_05.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_05.transform.localPosition = localPosition;
 			obj_New_Demi_Saut.animation.Play("Clignotte_Mid 2");
-			float w = 0.4004297f;
-			Vector3 z = (obj_G_07.transform.localPosition);
-			z.y = w;
-			(obj_G_07.transform.localPosition) = z;
+			localPosition = obj_G_07.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_07.transform.localPosition = localPosition;
 			obj_New_Qualif_Natation.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Demi_Saut_Unlock") == "Oui")
 		{
 			obj_Finale_Saut.SendMessage("InitTransparence");
-			float y = 0.4004297f;
-			Vector3 z = (obj_G_06.transform.localPosition);
-			z.y = y;
-			(obj_G_06.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_06.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_06.transform.localPosition = localPosition;
 			obj_New_Finale_Saut.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Demi_Course_Unlock") == "Oui")
 		{
 			obj_Finale_Course.SendMessage("InitTransparence");
-			float y = 0.4004297f;
-			Vector3 z = (obj_G_03.transform.localPosition);
-			z.y = y;
-			(obj_G_03.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_03.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_03.transform.localPosition = localPosition;
 			obj_New_Finale_Course.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Qualif_Natation_Unlock") == "Oui")
 		{
 			obj_Demi_Natation.SendMessage("InitTransparence");
-			float x = 0.4004297f;
-			Vector3 y = (obj_G_08.transform.localPosition);
-			y.y = x;
-			(obj_G_08.transform.localPosition) = y;
+			Vector3 localPosition = obj_G_08.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_08.transform.localPosition = localPosition;
 			obj_New_Demi_Natation.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Demi_Natation_Unlock") == "Oui")
 		{
 			obj_Finale_Natation.SendMessage("InitTransparence");
-			float y = 0.4004297f;
-			Vector3 z = (obj_G_09.transform.localPosition);
-			z.y = y;
-			(obj_G_09.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_09.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_09.transform.localPosition = localPosition;
 			obj_New_Finale_Natation.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Qualif_Course_Joue_Une_Fois") != "Oui")
 		{
-			float y = 0.4004297f;
-			Vector3 v = (obj_G_01.transform.localPosition);
-			v.y = y;
-			(obj_G_01.transform.localPosition) = v;
+			Vector3 localPosition = obj_G_01.transform.localPosition;
+			localPosition.y = 0.4004297f;
+			obj_G_01.transform.localPosition = localPosition;
 			obj_New_Qualif_Course.animation.Play("Clignotte_Mid 2");
 		}
 		if (PlayerPrefs.GetString("Demi_Course_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 v = (obj_G_02.transform.localPosition);
-			v.y = y;
-			(obj_G_02.transform.localPosition) = v;
+			Vector3 localPosition = obj_G_02.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_02.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Finale_Course_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 v = (obj_G_03.transform.localPosition);
-			v.y = y;
-			(obj_G_03.transform.localPosition) = v;
+			Vector3 localPosition = obj_G_03.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_03.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Qualif_Saut_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 z = (obj_G_04.transform.localPosition);
-			z.y = y;
-			(obj_G_04.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_04.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_04.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Demi_Saut_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 z = (obj_G_05.transform.localPosition);
-			z.y = y;
-			(obj_G_05.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_05.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_05.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Finale_Saut_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 z = (obj_G_06.transform.localPosition);
-			z.y = y;
-			(obj_G_06.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_06.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_06.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Qualif_Natation_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 z = (obj_G_07.transform.localPosition);
-			z.y = y;
-			(obj_G_07.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_07.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_07.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Demi_Natation_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 z = (obj_G_08.transform.localPosition);
-			z.y = y;
-			(obj_G_08.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_08.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_08.transform.localPosition = localPosition;
 		}
 		if (PlayerPrefs.GetString("Finale_Natation_Joue_Une_Fois") == "Oui")
 		{
-			int y = 100;
-			Vector3 z = (obj_G_09.transform.localPosition);
-			z.y = y;
-			(obj_G_09.transform.localPosition) = z;
+			Vector3 localPosition = obj_G_09.transform.localPosition;
+			localPosition.y = 100;
+			obj_G_09.transform.localPosition = localPosition;
 		}
 	}
 	public void Update()

@@ -71,47 +71,41 @@ public class Scenar_Course_Old : MonoBehaviour {
 		
 		Coureur.SendMessage(animGo);
 		
-		float i = Coureur.transform.position.x + 0.5f;
-		Vector3 x = Coureur.transform.position;
-			x.x = i;
-		Coureur.transform.position = x;
+		Vector3 posCoureur = Coureur.transform.position;
+			posCoureur.x += 0.5f;
+		Coureur.transform.position = posCoureur;
 	
 		if(Runner_Concurrent_01 && Runner_Concurrent_02)
 		{
 			Runner_Concurrent_01.SendMessage(animGo);
-			float ia = Runner_Concurrent_01.transform.position.x + 0.5f;
-		Vector3 xa = Runner_Concurrent_01.transform.position;
-			xa.x = ia;
-		Runner_Concurrent_01.transform.position = xa;
+		Vector3 posConcurrent_01 = Runner_Concurrent_01.transform.position;
+			posConcurrent_01.x += 0.5f;
+		Runner_Concurrent_01.transform.position = posConcurrent_01;
 		
 			Runner_Concurrent_02.SendMessage(animGo);
-			float ib = Runner_Concurrent_02.transform.position.x + 0.5f;
-		Vector3 xb = Runner_Concurrent_02.transform.position;
-			xb.x = ib;
-		Runner_Concurrent_02.transform.position = xb;
+		Vector3 posConcurrent_02 = Runner_Concurrent_02.transform.position;
+			posConcurrent_02.x += 0.5f;
+		Runner_Concurrent_02.transform.position = posConcurrent_02;
 		}
 		
 		yield return new WaitForSeconds(Wait);
 		
-		float j = Coureur.transform.position.x + 0.5f;
-		Vector3 x2 = Coureur.transform.position;
-			x2.x = j;
-		Coureur.transform.position = x2;
+		posCoureur = Coureur.transform.position;
+			posCoureur.x += 0.5f;
+		Coureur.transform.position = posCoureur;
 		
 		Coureur.SendMessage(Anim_Run);
 		
 		if(Runner_Concurrent_01 && Runner_Concurrent_02)
 		{
-		float ja = Runner_Concurrent_01.transform.position.x + 0.5f;
-		Vector3 xja = Runner_Concurrent_01.transform.position;
-			xja.x = ja;
-		Runner_Concurrent_01.transform.position = xja;
+		Vector3 posConcurrent_01 = Runner_Concurrent_01.transform.position;
+			posConcurrent_01.x += 0.5f;
+		Runner_Concurrent_01.transform.position = posConcurrent_01;
 		Runner_Concurrent_01.SendMessage(Anim_Run);
 		
-		float jb = Runner_Concurrent_02.transform.position.x + 0.5f;
-		Vector3 xjb = Runner_Concurrent_02.transform.position;
-			xjb.x = jb;
-		Runner_Concurrent_02.transform.position = xjb;
+		Vector3 posConcurrent_02 = Runner_Concurrent_02.transform.position;
+			posConcurrent_02.x += 0.5f;
+		Runner_Concurrent_02.transform.position = posConcurrent_02;
 		Runner_Concurrent_02.SendMessage(Anim_Run);
 		}
 		Move = true;
@@ -154,53 +148,45 @@ public class Scenar_Course_Old : MonoBehaviour {
 		{
 			if(Debut_Epreuve == false)
 			{
-				float i = Coureur.transform.position.x + Move_Speed * Time.deltaTime;
-		 		Vector3 x = Coureur.transform.position;
-			x.x = i;
-				Coureur.transform.position = x;
+		 		Vector3 posCoureur = Coureur.transform.position;
+			posCoureur.x += Move_Speed * Time.deltaTime;
+				Coureur.transform.position = posCoureur;
 			}
 			
 			if(Runner_Concurrent_01 && Runner_Concurrent_02 && Fin_Epreuve == false)
 			{
-					float ia = Runner_Concurrent_01.transform.position.x + (Move_Speed_Concurrent + 0.25f)*Time.deltaTime;
-		 		Vector3 xa = Runner_Concurrent_01.transform.position;
-			xa.x = ia;
-				Runner_Concurrent_01.transform.position = xa;
+		 		Vector3 posConcurrent_01 = Runner_Concurrent_01.transform.position;
+			posConcurrent_01.x += (Move_Speed_Concurrent + 0.25f)*Time.deltaTime;
+				Runner_Concurrent_01.transform.position = posConcurrent_01;
 		
-					float ib = Runner_Concurrent_02.transform.position.x + (Move_Speed_Concurrent + 0.05f)*Time.deltaTime;
-		 		Vector3 xb = Runner_Concurrent_02.transform.position;
-			xb.x = ib;
-				Runner_Concurrent_02.transform.position = xb;
+		 		Vector3 posConcurrent_02 = Runner_Concurrent_02.transform.position;
+			posConcurrent_02.x += (Move_Speed_Concurrent + 0.05f)*Time.deltaTime;
+				Runner_Concurrent_02.transform.position = posConcurrent_02;
 			}
 			else if(Runner_Concurrent_01 && Runner_Concurrent_02 && Fin_Epreuve == true)
 			{
-					float ix = Runner_Concurrent_01.transform.position.x + 8 * Time.deltaTime;
-		 		Vector3 xix = Runner_Concurrent_01.transform.position;
-				xix.x = ix;
-				Runner_Concurrent_01.transform.position = xix;
+		 		Vector3 posConcurrent_01 = Runner_Concurrent_01.transform.position;
+				posConcurrent_01.x += 8 * Time.deltaTime;
+				Runner_Concurrent_01.transform.position = posConcurrent_01;
 		
-					float ixb = Runner_Concurrent_02.transform.position.x + 8 * Time.deltaTime;
-		 		Vector3 xixb = Runner_Concurrent_02.transform.position;
-				xixb.x = ixb;
-				Runner_Concurrent_02.transform.position = xixb;
+		 		Vector3 posConcurrent_02 = Runner_Concurrent_02.transform.position;
+				posConcurrent_02.x += 8 * Time.deltaTime;
+				Runner_Concurrent_02.transform.position = posConcurrent_02;
 			}
 			
 		}
 		
-		float h1 = Cercle_01.transform.position.x - Cercle_Speed * Time.deltaTime;
-		Vector3 xh = Cercle_01.transform.position;
-			xh.x = h1;
-			Cercle_01.transform.position = xh;
+		Vector3 posCercle_01 = Cercle_01.transform.position;
+			posCercle_01.x -= Cercle_Speed * Time.deltaTime;
+			Cercle_01.transform.position = posCercle_01;
 			
-		float h2 = Cercle_02.transform.position.x - Cercle_Speed * Time.deltaTime;
-		Vector3 xh2 = Cercle_02.transform.position;
-			xh2.x = h2;
-			Cercle_02.transform.position = xh2;
+		Vector3 posCercle_02 = Cercle_02.transform.position;
+			posCercle_02.x -= Cercle_Speed * Time.deltaTime;
+			Cercle_02.transform.position = posCercle_02;
 			
-		float h3 = Cercle_03.transform.position.x - Cercle_Speed * Time.deltaTime;
-		Vector3 xh3 = Cercle_03.transform.position;
-			xh3.x = h3;
-			Cercle_03.transform.position = xh3;
+		Vector3 posCercle_03 = Cercle_03.transform.position;
+			posCercle_03.x -= Cercle_Speed * Time.deltaTime;
+			Cercle_03.transform.position = posCercle_03;
 			
 			
 		FindClosestEnemy();
@@ -242,17 +228,15 @@ public class Scenar_Course_Old : MonoBehaviour {
 	{
 				Coureur.SendMessage("Anim_Go");
 		
-		float i = Coureur.transform.position.x + 0.5f;
-		Vector3 x = Coureur.transform.position;
-			x.x = i;
-		Coureur.transform.position = x;
+		Vector3 posCoureur = Coureur.transform.position;
+			posCoureur.x += 0.5f;
+		Coureur.transform.position = posCoureur;
 	
 						yield return new WaitForSeconds(0.2f);
 		
-		float j = Coureur.transform.position.x + 0.5f;
-		Vector3 x2 = Coureur.transform.position;
-			x2.x = j;
-		Coureur.transform.position = x2;
+		posCoureur = Coureur.transform.position;
+			posCoureur.x += 0.5f;
+		Coureur.transform.position = posCoureur;
 		
 		Coureur.SendMessage("Anim_Run");
 	}

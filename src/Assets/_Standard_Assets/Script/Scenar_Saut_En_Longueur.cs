@@ -836,17 +836,15 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 	{
 		Coureur.SendMessage("Anim_Go");
 		
-		float i=Coureur.transform.position.x+0.5f;
-		Vector3 x=Coureur.transform.position;
-		x.x=i;
-		Coureur.transform.position=x;
+		Vector3 posCoureur=Coureur.transform.position;
+		posCoureur.x+=0.5f;
+		Coureur.transform.position=posCoureur;
 		
 		yield return new WaitForSeconds(0.2f);
 		
-		float j=Coureur.transform.position.x+0.5f;
-		Vector3 z=Coureur.transform.position;
-		z.x=j;
-		Coureur.transform.position=z;
+		posCoureur=Coureur.transform.position;
+		posCoureur.x+=0.5f;
+		Coureur.transform.position=posCoureur;
 		
 		Coureur.SendMessage("Anim_Run");
 	}
