@@ -48,7 +48,7 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 	public IEnumerator Start()
 	{
 		yield return new WaitForSeconds(0.2f);
-		float Temp_Compare = default(float);
+		float Temp_Compare;
 		if (!(PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_2") <= PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_5")))
 		{
 			Temp_Compare = PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_2");
@@ -57,11 +57,7 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 		{
 			Temp_Compare = PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_5");
 		}
-		if (!(Temp_Compare <= PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8")))
-		{
-			Temp_Compare = Temp_Compare;
-		}
-		else
+		if (Temp_Compare <= PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8"))
 		{
 			Temp_Compare = PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8");
 		}
@@ -96,24 +92,21 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 		}
 		if (Temp_Compare == PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_2"))
 		{
-			float num = -9.48558f;
 			Vector3 localPosition = Bande_BLeu.transform.localPosition;
-			localPosition.y = num;
+			localPosition.y = -9.48558f;
 			Bande_BLeu.transform.localPosition = localPosition;
 		}
 		if (Temp_Compare == PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_5"))
 		{
-			float num2 = -10.00334f;
-			Vector3 localPosition2 = Bande_BLeu.transform.localPosition;
-			localPosition2.y = num2;
-			Bande_BLeu.transform.localPosition = localPosition2;
+			Vector3 localPosition = Bande_BLeu.transform.localPosition;
+			localPosition.y = -10.00334f;
+			Bande_BLeu.transform.localPosition = localPosition;
 		}
 		if (Temp_Compare == PlayerPrefs.GetFloat("Infos_Saut_En_Longueur_8"))
 		{
-			float num3 = -10.53038f;
-			Vector3 localPosition3 = Bande_BLeu.transform.localPosition;
-			localPosition3.y = num3;
-			Bande_BLeu.transform.localPosition = localPosition3;
+			Vector3 localPosition = Bande_BLeu.transform.localPosition;
+			localPosition.y = -10.53038f;
+			Bande_BLeu.transform.localPosition = localPosition;
 		}
 		Gestion_Obj_DistanceSuat(Temp_Compare);
 		Gestion_Obj_DistanceSuat2(Temp_Compare);
@@ -162,44 +155,44 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 
 		public void Gestion_Obj_DistanceSuat(float chiffre)
 	{
-		float num = Mathf.Floor(chiffre) % 10f;
-		if (num == 0f)
+		float chiffreAffiche = Mathf.Floor(chiffre) % 10f;
+		if (chiffreAffiche == 0f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 0);
 		}
-		else if (num == 1f)
+		else if (chiffreAffiche == 1f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 1);
 		}
-		else if (num == 2f)
+		else if (chiffreAffiche == 2f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 2);
 		}
-		else if (num == 3f)
+		else if (chiffreAffiche == 3f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 3);
 		}
-		else if (num == 4f)
+		else if (chiffreAffiche == 4f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 4);
 		}
-		else if (num == 5f)
+		else if (chiffreAffiche == 5f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 5);
 		}
-		else if (num == 6f)
+		else if (chiffreAffiche == 6f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 6);
 		}
-		else if (num == 7f)
+		else if (chiffreAffiche == 7f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 7);
 		}
-		else if (num == 8f)
+		else if (chiffreAffiche == 8f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 8);
 		}
-		else if (num == 9f)
+		else if (chiffreAffiche == 9f)
 		{
 			obj_Chiffre_Metre.SendMessage("Change_Chiffre", 9);
 		}
@@ -207,44 +200,44 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 
 		public void Gestion_Obj_DistanceSuat2(float chiffre)
 	{
-		float num = Mathf.Floor(Mathf.Round(chiffre * 100f) / 10f) % 10f;
-		if (num == 0f)
+		float chiffreAffiche = Mathf.Floor(Mathf.Round(chiffre * 100f) / 10f) % 10f;
+		if (chiffreAffiche == 0f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 0);
 		}
-		else if (num == 1f)
+		else if (chiffreAffiche == 1f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 1);
 		}
-		else if (num == 2f)
+		else if (chiffreAffiche == 2f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 2);
 		}
-		else if (num == 3f)
+		else if (chiffreAffiche == 3f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 3);
 		}
-		else if (num == 4f)
+		else if (chiffreAffiche == 4f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 4);
 		}
-		else if (num == 5f)
+		else if (chiffreAffiche == 5f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 5);
 		}
-		else if (num == 6f)
+		else if (chiffreAffiche == 6f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 6);
 		}
-		else if (num == 7f)
+		else if (chiffreAffiche == 7f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 7);
 		}
-		else if (num == 8f)
+		else if (chiffreAffiche == 8f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 8);
 		}
-		else if (num == 9f)
+		else if (chiffreAffiche == 9f)
 		{
 			obj_Chiffre_Dixieme.SendMessage("Change_Chiffre", 9);
 		}
@@ -252,44 +245,44 @@ public class Init_Tableau_Score_Saut_En_Longueur : MonoBehaviour
 
 		public void Gestion_Obj_DistanceSuat3(float chiffre)
 	{
-		float num = Mathf.Round(chiffre * 100f) % 10f;
-		if (num == 0f)
+		float chiffreAffiche = Mathf.Round(chiffre * 100f) % 10f;
+		if (chiffreAffiche == 0f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 0);
 		}
-		else if (num == 1f)
+		else if (chiffreAffiche == 1f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 1);
 		}
-		else if (num == 2f)
+		else if (chiffreAffiche == 2f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 2);
 		}
-		else if (num == 3f)
+		else if (chiffreAffiche == 3f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 3);
 		}
-		else if (num == 4f)
+		else if (chiffreAffiche == 4f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 4);
 		}
-		else if (num == 5f)
+		else if (chiffreAffiche == 5f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 5);
 		}
-		else if (num == 6f)
+		else if (chiffreAffiche == 6f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 6);
 		}
-		else if (num == 7f)
+		else if (chiffreAffiche == 7f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 7);
 		}
-		else if (num == 8f)
+		else if (chiffreAffiche == 8f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 8);
 		}
-		else if (num == 9f)
+		else if (chiffreAffiche == 9f)
 		{
 			obj_Chiffre_Centieme.SendMessage("Change_Chiffre", 9);
 		}
