@@ -60,7 +60,7 @@ public class Frise_move_Barre_des_Menu : MonoBehaviour
 			
 			if (Move && b_Move_Verticale) {
 				
-				float t = Mathf.MoveTowards (transform.localPosition.x, temp_posInit, (speed + 1 * Acc) * Time.deltaTime);
+				float t = Mathf.MoveTowards (transform.localPosition.x, temp_posInit, (speed + Acc) * Time.deltaTime);
 				Vector3 temp = transform.localPosition; temp.x = t; transform.localPosition = temp;
 				
 				if (transform.localPosition.x == temp_posInit) {
@@ -74,7 +74,7 @@ public class Frise_move_Barre_des_Menu : MonoBehaviour
 			
 			if (Move && !b_Move_Verticale) {
 				
-				float t = Mathf.MoveTowards (transform.localPosition.y, temp_posInit, (speed + 1 * Acc) * Time.deltaTime);
+				float t = Mathf.MoveTowards (transform.localPosition.y, temp_posInit, (speed + Acc) * Time.deltaTime);
 				Vector3 temp = transform.localPosition; temp.y = t; transform.localPosition = temp;
 				
 				if (transform.localPosition.y == temp_posInit) {

@@ -66,7 +66,7 @@ public class Frise_move_Barre_des_MenuY : MonoBehaviour
 		
 		if (!parent && Move) {
 			
-			float t = Mathf.MoveTowards (transform.localPosition.y, temp_posInit, (speed + 1 * Acc) * Time.deltaTime);
+			float t = Mathf.MoveTowards (transform.localPosition.y, temp_posInit, (speed + Acc) * Time.deltaTime);
 			Vector3 temp = transform.localPosition; temp.y = t; transform.localPosition = temp;
 			
 			if (transform.localPosition.y == temp_posInit) {

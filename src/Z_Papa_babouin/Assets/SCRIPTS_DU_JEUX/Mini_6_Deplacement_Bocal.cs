@@ -172,7 +172,7 @@ public class Mini_6_Deplacement_Bocal : MonoBehaviour
         if (!Fin_Game)
         {    
                  // ROTATION PERSO
-                rotation_Actuelle = Mathf.MoveTowards(rotation_Actuelle , Degre , speed * Time.deltaTime * 1); 
+                rotation_Actuelle = Mathf.MoveTowards(rotation_Actuelle , Degre , speed * Time.deltaTime); 
                 float  Degre_01 = rotation_Actuelle; 
                 Vector3 rotation = transform.localPosition;
                 rotation.y = Degre_01;

@@ -127,7 +127,7 @@ public class Mini_3_Adversaire : MonoBehaviour
           if (!(transform.localPosition.x <-3.4f)) // on check si x >= à -3.4 pour ne pas faire bouger le perso en dehors du terain (petit test sur la fin)
             {  
                  // ROTATION PERSO
-                rotation_Actuelle = Mathf.MoveTowards(rotation_Actuelle , Degre , speed * Time.deltaTime * 1); 
+                rotation_Actuelle = Mathf.MoveTowards(rotation_Actuelle , Degre , speed * Time.deltaTime); 
                 float  Degre_01 = rotation_Actuelle; 
                 Vector3 rotation = transform.localPosition;
                 rotation.x = Degre_01;
@@ -135,7 +135,7 @@ public class Mini_3_Adversaire : MonoBehaviour
                 
                 // ROTATION PLOT
                 if (robinet)
-                {   rotation_Actuelle_Plot = Mathf.MoveTowards(robinet.transform.localPosition.x, Degre_Km , speed * Time.deltaTime * 1); 
+                {   rotation_Actuelle_Plot = Mathf.MoveTowards(robinet.transform.localPosition.x, Degre_Km , speed * Time.deltaTime); 
                     float  Degre_02 = rotation_Actuelle_Plot; 
                     
                     Vector3 rotation2 = robinet.transform.localPosition;
