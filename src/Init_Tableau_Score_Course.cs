@@ -164,13 +164,13 @@ public class Init_Tableau_Score_Course : MonoBehaviour {
 		if(check_Fin_Du_Son && !audio.isPlaying)
 		{
 			check_Fin_Du_Son=false;
-			GameObject Music_Zen500 = GameObject.Find("Music_Zen");
+			GameObject Music_Zen = GameObject.Find("Music_Zen");
 			
 			if(PlayerPrefs.GetString("Epreuve_En_Cours") != "Finale_Course" && PlayerPrefs.GetString("Epreuve_En_Cours") != "Finale_Natation")
             {
                 if(Temp_Compare <= PlayerPrefs.GetFloat("Temps_De_Qualif_En_Cours"))
                 {
-                    Music_Zen500.SendMessage("FadeIn", 0.4f);
+                    Music_Zen.SendMessage("FadeIn", 0.4f);
                 }
             }
             
@@ -178,7 +178,7 @@ public class Init_Tableau_Score_Course : MonoBehaviour {
             {
                 if(PlayerPrefs.GetString("Resultat")=="Premier")
                 {
-                    Music_Zen500.SendMessage("FadeIn", 0.4f);
+                    Music_Zen.SendMessage("FadeIn", 0.4f);
                 }
             }
 		}

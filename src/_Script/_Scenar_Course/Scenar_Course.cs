@@ -338,9 +338,8 @@ public class Scenar_Course : MonoBehaviour
                             Info_Apres_Epreuve_02.SendMessage("Back");
                             Info_Pendant_Epreuve_01.SendMessage("Back");
                             Info_Avant_Epreuve_01.SendMessage("Back");
-                            int ran2 = 200;
                             Vector3 pos = obj_Pause.transform.localPosition;
-                            pos.y = ran2;
+                            pos.y = 200;
                             obj_Pause.transform.localPosition = pos;
                             if (obj_Ambiance_Spectateur)
                                 obj_Ambiance_Spectateur.SendMessage("FadeOut2", 0.2f);
@@ -622,10 +621,8 @@ public class Scenar_Course : MonoBehaviour
             GameObject go = (GameObject)Instantiate(Resources.Load("Structure_Jeu/Tuto_Fin", typeof(GameObject)));
             
             Info_Pendant_Epreuve_01.SendMessage("Back");
-            int ran = 200;
-
             Vector3 pos = obj_Pause.transform.localPosition;
-            pos.y = ran;
+            pos.y = 200;
             obj_Pause.transform.localPosition = pos;
             if (obj_Ambiance_Spectateur)
                 obj_Ambiance_Spectateur.SendMessage("FadeOut2", 0.2f);
@@ -1211,10 +1208,8 @@ public class Scenar_Course : MonoBehaviour
 
         }
         Info_Pendant_Epreuve_01.SendMessage("Back");
-        int ran = 200;
-
         Vector3 pos = obj_Pause.transform.localPosition;
-        pos.y = ran;
+        pos.y = 200;
         obj_Pause.transform.localPosition = pos;
         if (obj_Ambiance_Spectateur)
             obj_Ambiance_Spectateur.SendMessage("FadeOut2", 0.2f);

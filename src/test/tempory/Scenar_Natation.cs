@@ -778,17 +778,16 @@ public class Scenar_Natation : MonoBehaviour
 		Info_Apres_Epreuve_01.SendMessage ("Start_Moving");
 		Info_Apres_Epreuve_02.SendMessage ("Start_Moving");
 		
-		float tmp;
-		tmp = Mathf.Round (Planche * 100) / 100;
-		obj_Distance_Planche.SendMessage ("New_Text", tmp + "m");
+		float arrondi = Mathf.Round (Planche * 100) / 100;
+		obj_Distance_Planche.SendMessage ("New_Text", arrondi + "m");
 		if (Essai == 2) {
-			arr_resultat [0] = tmp;	
+			arr_resultat [0] = arrondi;	
 		}
 		if (Essai == 3) {
-			arr_resultat [3] = tmp;	
+			arr_resultat [3] = arrondi;	
 		}
 		if (Essai == 4) {
-			arr_resultat [6] = tmp;	
+			arr_resultat [6] = arrondi;	
 		}
 		
 		obj_Precision_Saut.SendMessage ("New_Text", Mathf.Round (Precision_Globale) + "%");
@@ -801,24 +800,24 @@ public class Scenar_Natation : MonoBehaviour
 		if (Essai == 4) {
 			arr_resultat [7] = Mathf.Round (Precision_Globale);	
 		}
-		tmp = Mathf.Round (longueur_Saut * 100) / 100;
+		arrondi = Mathf.Round (longueur_Saut * 100) / 100;
 		
 		
 		if (b_mordue == false) {
 			
 			
 			if (Essai == 2) {
-				obj_Longueur_Saut_essai_01.SendMessage ("New_Text", tmp + "m");	
+				obj_Longueur_Saut_essai_01.SendMessage ("New_Text", arrondi + "m");	
 				arr_resultat [2] = Mathf.Round (longueur_Saut * 100) / 100;
 				
 			}
 			if (Essai == 3) {
-				obj_Longueur_Saut_essai_02.SendMessage ("New_Text", tmp + "m");	
+				obj_Longueur_Saut_essai_02.SendMessage ("New_Text", arrondi + "m");	
 				arr_resultat [5] = Mathf.Round (longueur_Saut * 100) / 100;
 				
 			}
 			if (Essai == 4) {
-				obj_Longueur_Saut_essai_03.SendMessage ("New_Text", tmp + "m");	
+				obj_Longueur_Saut_essai_03.SendMessage ("New_Text", arrondi + "m");	
 				arr_resultat [8] = Mathf.Round (longueur_Saut * 100) / 100;
 			}
 			
@@ -850,17 +849,16 @@ public class Scenar_Natation : MonoBehaviour
 		
 		
 		if (Essai == 4) {
-			float Rana;
-			Rana = new float ();
+			float higher;
 			if (arr_resultat [2] > arr_resultat [5])
-				Rana = (arr_resultat [2]);
+				higher = arr_resultat [2];
 			else
-				Rana = arr_resultat [5];
+				higher = arr_resultat [5];
 			
-			if (arr_resultat [8] >= Rana)
-				Rana = arr_resultat [8];
+			if (arr_resultat [8] >= higher)
+				higher = arr_resultat [8];
 			
-			arr_resultat [9] = Rana;
+			arr_resultat [9] = higher;
 			
 		}
 		

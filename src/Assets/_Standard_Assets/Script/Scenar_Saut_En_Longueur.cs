@@ -748,16 +748,15 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		Info_Apres_Epreuve_01.SendMessage("Start_Moving");
 		Info_Apres_Epreuve_02.SendMessage("Start_Moving");
 		
-		float test=0;
-		test=Mathf.Round(Planche*100)/100;
-		obj_Distance_Planche.SendMessage("New_Text",test.ToString()+"m");
+		float arrondi=Mathf.Round(Planche*100)/100;
+		obj_Distance_Planche.SendMessage("New_Text",arrondi.ToString()+"m");
 		
 		if(Essai==2)
-		arr_resultat[0]=test;
+		arr_resultat[0]=arrondi;
 		if(Essai==3)
-		arr_resultat[3]=test;
+		arr_resultat[3]=arrondi;
 		if(Essai==4)
-		arr_resultat[6]=test;
+		arr_resultat[6]=arrondi;
 
 		obj_Precision_Saut.SendMessage("New_Text",Mathf.Round(Precision_Globale).ToString()+"%");
 		
@@ -768,25 +767,25 @@ public class Scenar_Saut_En_Longueur : MonoBehaviour
 		if(Essai==4)
 		arr_resultat[7]=Mathf.Round(Precision_Globale);
 
-		test=Mathf.Round(longueur_Saut*100)/100;
+		arrondi=Mathf.Round(longueur_Saut*100)/100;
 
 		if(!b_mordue)
 		{
 			if(Essai==2)
 			{
-				obj_Longueur_Saut_essai_01.SendMessage("New_Text",test.ToString()+"m");
+				obj_Longueur_Saut_essai_01.SendMessage("New_Text",arrondi.ToString()+"m");
 				arr_resultat[2]=Mathf.Round(longueur_Saut*100)/100;
 			}
 			
 			if(Essai==3)
 			{
-				obj_Longueur_Saut_essai_02.SendMessage("New_Text",test.ToString()+"m");
+				obj_Longueur_Saut_essai_02.SendMessage("New_Text",arrondi.ToString()+"m");
 				arr_resultat[5]=Mathf.Round(longueur_Saut*100)/100;
 			}
 			
 			if(Essai==4)
 			{
-				obj_Longueur_Saut_essai_03.SendMessage("New_Text",test.ToString()+"m");
+				obj_Longueur_Saut_essai_03.SendMessage("New_Text",arrondi.ToString()+"m");
 				arr_resultat[8]=Mathf.Round(longueur_Saut*100)/100;
 			}
 			
