@@ -402,7 +402,7 @@ public class Scenar_Natation : MonoBehaviour
 						if (Input.GetMouseButtonDown (0) && Essai == 4 && ResterSurEssai)
 					
 							if (obj_Loading.transform.localPosition.y == 11) {
-								GameObject i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Resultat_Epreuve_Saut", typeof(GameObject)));
+								GameObject go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Resultat_Epreuve_Saut", typeof(GameObject)));
 								
 					}
 				}
@@ -742,7 +742,7 @@ public class Scenar_Natation : MonoBehaviour
 			Coureur.SendMessage ("Fin_Victoire_Course");
 			Fade_Pastille ();
 			Info_Avant_Epreuve_01.SendMessage ("Start_Moving");
-			GameObject i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Resultat_Epreuve_Course", typeof(GameObject)));
+			GameObject go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Resultat_Epreuve_Course", typeof(GameObject)));
 			Info_Pendant_Epreuve_01.SendMessage ("Back");
 			Vector3 localPosPause = obj_Pause.transform.localPosition;
 			localPosPause.y = 200;
@@ -1354,7 +1354,7 @@ public class Scenar_Natation : MonoBehaviour
 		
 		obj_Music = GameObject.Find ("Music_Zen");
 		
-		GameObject i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Resultat_Epreuve_Natation", typeof(GameObject)));
+		GameObject go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Resultat_Epreuve_Natation", typeof(GameObject)));
 		
 		PlayerPrefs.SetFloat ("Temps_Natation_EnCours", Conversion_Chrono);
 		
@@ -1363,30 +1363,30 @@ public class Scenar_Natation : MonoBehaviour
 			
 			
 			if (PlayerPrefs.HasKey (PlayerPrefs.GetString ("Epreuve_En_Cours") + "_Unlock") == false || PlayerPrefs.GetString (PlayerPrefs.GetString ("Epreuve_En_Cours") + "_Unlock") == "Non") {
-				i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
+				go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
 				PlayerPrefs.SetInt ("Compteur_Pour_Avoir_Un_Mini_Game", 0);
 							
 			} else {
 				PlayerPrefs.SetInt ("Compteur_Pour_Avoir_Un_Mini_Game", PlayerPrefs.GetInt ("Compteur_Pour_Avoir_Un_Mini_Game") + 2);
 				if (PlayerPrefs.GetInt ("Compteur_Pour_Avoir_Un_Mini_Game") >= 3) {
-					i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
+					go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
 					PlayerPrefs.SetInt ("Compteur_Pour_Avoir_Un_Mini_Game", 0);
 				} else
-					i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));	
+					go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));	
 			}
 			PlayerPrefs.SetString ("Qualif_Niveau_En_Cours", "Oui");
 			
 			
-			i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Confetti", typeof(GameObject)));
+			go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Confetti", typeof(GameObject)));
 			
 		} else {
 			PlayerPrefs.SetString ("Qualif_Niveau_En_Cours", "Non");
 			PlayerPrefs.SetInt ("Compteur_Pour_Avoir_Un_Mini_Game", PlayerPrefs.GetInt ("Compteur_Pour_Avoir_Un_Mini_Game") + 1);
 			if (PlayerPrefs.GetInt ("Compteur_Pour_Avoir_Un_Mini_Game") >= 3) {
-				i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
+				go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Le_Defi_Du_Coach", typeof(GameObject)));
 				PlayerPrefs.SetInt ("Compteur_Pour_Avoir_Un_Mini_Game", 0);
 			} else
-				i = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
+				go = (GameObject)Instantiate (Resources.Load ("Structure_Jeu/Hub_Fin_De_Partie", typeof(GameObject)));
 		}
 		
 		
